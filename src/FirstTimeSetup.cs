@@ -1,0 +1,52 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.Rendering;
+using UnityEngine.Rendering.Universal;
+using UnityEngine.UI;
+
+public class FirstTimeSetup : MonoBehaviour
+{
+    public VolumeProfile BrightnessVolume;
+    public Slider BrightnessSlider;
+    private float exposure;
+
+    MenuManager menuman;
+
+    void Start()
+    {
+        menuman = MenuManager.Instance;
+    }
+
+    /// <summary>
+    /// The argument is ignored and the slider value is read instead. When the profile has no
+    /// ColorAdjustments, nothing changes and exposure keeps its old value.
+    /// </summary>
+    public void BrightnessAdjust(float value)
+    {
+        ColorAdjustments brightness;
+        if (BrightnessVolume.TryGet(out brightness))
+        {
+            exposure = BrightnessSlider.value;
+            brightness.postExposure.Override(exposure);
+        }
+    }
+
+    public void SaveSettings()
+    {
+        // Saves the last applied exposure, which stays 0 if the slider was never moved.
+        PlayerPrefs.SetFloat("BrightnessPreference", exposure);
+    }
+
+    public void LoadSettings()
+    {
+        if(PlayerPrefs.HasKey("BrightnessPreference"))
+            BrightnessSlider.value = PlayerPrefs.GetFloat("BrightnessPreference");
+        else
+            BrightnessSlider.value = 0;
+    }
+
+    public void SceneLoader(string name)
+    {
+        SceneManager.LoadScene(name);
+    }
+}

@@ -1,0 +1,30 @@
+using Unity.VisualScripting;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+/// <summary>
+/// Spawns one preview copy of an item and rotates it by dragging.
+/// </summary>
+public class Item3DViewer : MonoBehaviour, IDragHandler
+{
+    GameObject itemSpawned;
+    
+    public void Item3DView(GameObject item)
+    {
+        if (itemSpawned != null)
+        {
+            GameObject.Destroy(itemSpawned);
+        }
+      // Placed far from the scene so only a dedicated camera can see it.
+      itemSpawned = Instantiate(item, new Vector3(1000,1000,1000), Quaternion.identity);
+    }
+
+    public void OnDrag(PointerEventData eventData)
+    {
+      // The whole rotation is replaced by this frame's drag delta, so rotation does not add up
+      // across frames.
+      itemSpawned.transform.eulerAngles = new Vector3( -eventData.delta.y, -eventData.delta.x);
+    }
+}
