@@ -8,9 +8,7 @@ public class FirstTimeLoaderDetect : MonoBehaviour
 {
     private void Update()
     {
-        // Both keys must exist to skip first-time setup; if the brightness preference alone is
-        // saved, the player still lands in the first-time scene.
-        if (PlayerPrefs.HasKey("BrightnessPreference") && PlayerPrefs.HasKey("English"))
+        if (PlayerPrefs.HasKey("BrightnessPreference"))
             SceneManager.LoadScene("Menu");
         else
             SceneManager.LoadScene("First Time Scene");

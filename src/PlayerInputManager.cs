@@ -73,9 +73,10 @@ public class PlayerInputManager : MonoBehaviour
         }
         else
         {
-            // Destroy is deferred to the end of the frame, so the rest of Awake still runs on this
-            // copy.
+            // Destroy is deferred to the end of the frame: return so this copy neither subscribes
+            // nor enables (and later disables) the shared asset's actions.
             Destroy(gameObject);
+            return;
         }
 
         // Initialize the actions based on the action map and action name

@@ -6,8 +6,7 @@ namespace Unity.VisualScripting.Generated.Aot
     /// Preserve stops Unity's managed code stripping from removing this class, even though nothing
     /// calls it. Each method carries the attribute too, so no stub is dropped on its own.
     /// </summary>
-    [UnityEngine.Scripting.Preserve]
-    public class AotStubs
+    public partial class AotStubs
     {
         /// <summary>
         /// Each type gets three stubs: the bool conversion, == and !=. Every stub declares its

@@ -8,8 +8,7 @@ namespace Unity.VisualScripting.Generated.Aot
     /// Keeps the class from being removed by code stripping. Each method also carries the
     /// attribute, so its body and everything it references survive in ahead-of-time builds.
     /// </summary>
-    [UnityEngine.Scripting.Preserve]
-    public class AotStubs
+    public partial class AotStubs
     {
         // EventTrigger.op_Implicit
         [UnityEngine.Scripting.Preserve]

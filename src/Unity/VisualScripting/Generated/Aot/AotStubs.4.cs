@@ -6,7 +6,7 @@ namespace Unity.VisualScripting.Generated.Aot
 	/// inequality), and every stub has the same shape, so a new type follows the same pattern.
 	/// </summary>
 	[UnityEngine.Scripting.Preserve]
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// The body of each stub only has to be compiled, and running it keeps no result. Preserve

@@ -13,8 +13,7 @@ namespace Unity.VisualScripting.Generated.Aot
     /// body only names the types and calls. [Preserve] on the class and on every method keeps
     /// Unity's managed code stripping from dropping them when nothing else refers to them.
     /// </summary>
-    [Preserve]
-    public class AotStubs
+    public partial class AotStubs
     {
         /// <summary>
         /// Truth-test stub. Its body names the bool conversion and a one-argument invoker so both
