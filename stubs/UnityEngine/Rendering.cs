@@ -335,7 +335,7 @@ namespace UnityEngine.Rendering
     /// <summary>An asset holding volume components, at most one of each type.</summary>
     public class VolumeProfile : ScriptableObject
     {
-        internal readonly List<VolumeComponent> components = new List<VolumeComponent>();
+        [SerializeField] internal List<VolumeComponent> components = new List<VolumeComponent>();
 
         /// <summary>In Unity a profile is an asset; here the host makes one.</summary>
         public VolumeProfile()
