@@ -146,8 +146,8 @@ namespace UnityEngine
             Engine.Subtree(this).Where(g => includeInactive || g.activeInHierarchy);
 
         public T GetComponentInChildren<T>() => Below(false).SelectMany(g => g.Own<T>()).FirstOrDefault();
-        public T[] GetComponentsInChildren<T>() => Below(false).SelectMany(g => g.Own<T>()).ToArray();
-        public T[] GetComponents<T>() => Own<T>().ToArray();
+        internal T[] GetComponentsInChildren<T>() => Below(false).SelectMany(g => g.Own<T>()).ToArray();
+        internal T[] GetComponents<T>() => Own<T>().ToArray();
     }
 
     public class Component : Object
@@ -268,11 +268,7 @@ namespace UnityEngine
         }
     }
 
-    public class YieldInstruction
-    {
-    }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float Seconds;
 
@@ -282,7 +278,7 @@ namespace UnityEngine
         }
     }
 
-    public class AsyncOperation : YieldInstruction
+    public class AsyncOperation
     {
         public bool isDone { get; internal set; }
         public float progress { get; internal set; }

@@ -13,7 +13,6 @@ namespace UnityEngine
     {
         None = 0,
         Backspace = 8,
-        Return = 13,
         Escape = 27,
         Space = 32,
         A = 97,
@@ -48,7 +47,6 @@ namespace UnityEngine
     {
         private static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
-        private static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
         private static readonly List<(KeyCode key, bool press)> queue = new List<(KeyCode, bool)>();
         private static readonly HashSet<KeyCode> taps = new HashSet<KeyCode>();
         private static Vector2 pendingDelta;
@@ -56,9 +54,8 @@ namespace UnityEngine
 
         public static Vector3 mousePosition { get; private set; }
 
-        public static bool GetKey(KeyCode key) => held.Contains(key);
+        internal static bool GetKey(KeyCode key) => held.Contains(key);
         public static bool GetKeyDown(KeyCode key) => down.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => up.Contains(key);
         public static bool GetKeyDown(string name) => Parse(name, out KeyCode key) && GetKeyDown(key);
 
         // Keyboard buttons of the game's input manager; gamepad-only buttons never fire here.
@@ -98,10 +95,9 @@ namespace UnityEngine
         internal static void BeginFrame()
         {
             down.Clear();
-            up.Clear();
             foreach ((KeyCode key, bool press) in queue)
                 if (press && held.Add(key)) down.Add(key);
-                else if (!press && held.Remove(key)) up.Add(key);
+                else if (!press) held.Remove(key);
             queue.Clear();
             MouseDeltaThisFrame = pendingDelta;
             pendingDelta = Vector2.zero;
@@ -119,7 +115,6 @@ namespace UnityEngine
         {
             held.Clear();
             down.Clear();
-            up.Clear();
             queue.Clear();
             taps.Clear();
             pendingDelta = Vector2.zero;
