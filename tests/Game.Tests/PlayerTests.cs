@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.InputSystem;
 using Xunit;
 
 namespace Game.Tests
@@ -36,6 +37,20 @@ namespace Game.Tests
             EngineHost.MouseDelta(new Vector2(10, 0));
             EngineHost.Step();
             Assert.Equal(yaw + 20f, house.Player.transform.eulerAngles.y, 1);
+        }
+    
+        [Fact]
+        public void InputSurvivesTheNextSceneLoad()
+        {
+            InputActionAsset controls = Scene.Controls();
+            Scene.Load("Loader", () => Scene.Make<PlayerInputManager>("Input Manager").With(("playerControls", controls)));
+            House house = House.Load(h => h.InputManager.With(("playerControls", controls)));
+            EngineHost.Run(0.5f);
+            float z = house.Player.transform.position.z;
+
+            EngineHost.Press(KeyCode.W);
+            EngineHost.Run(0.5f);
+            Assert.True(house.Player.transform.position.z > z + 1f);
         }
     }
 }
