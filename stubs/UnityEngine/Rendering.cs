@@ -332,10 +332,10 @@ namespace UnityEngine.Rendering
         }
     }
 
-    /// <summary>An asset holding volume components, at most one of each type.</summary>
+    /// <summary>An asset holding volume components, at most one of each type (serialized, as in Unity, so the host can fill it).</summary>
     public class VolumeProfile : ScriptableObject
     {
-        internal readonly List<VolumeComponent> components = new List<VolumeComponent>();
+        [SerializeField] internal List<VolumeComponent> components = new List<VolumeComponent>();
 
         /// <summary>In Unity a profile is an asset; here the host makes one.</summary>
         public VolumeProfile()
