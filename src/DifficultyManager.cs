@@ -7,14 +7,13 @@ public class DifficultyManager : MonoBehaviour
 
     private void Start()
     {
-        // Both paths always store difficulty index 1 and ignore the dropdown's value.
-        JsonSaveSystem.CurrentSettings.DifficultyIndex = 1;
-        JsonSaveSystem.SaveToJson();
+        // The dropdown shows the saved difficulty; its value is the difficulty index.
+        difficultyDropdown.value = JsonSaveSystem.CurrentSettings.DifficultyIndex;
     }
 
     public void OnDropdownValueChanged()
     {
-        JsonSaveSystem.CurrentSettings.DifficultyIndex = 1;
+        JsonSaveSystem.CurrentSettings.DifficultyIndex = difficultyDropdown.value;
         JsonSaveSystem.SaveToJson();
     }
 }
