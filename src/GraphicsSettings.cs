@@ -273,15 +273,15 @@ public class GraphicsSettings : MonoBehaviour
     }
 
     /// <summary>
-    /// The array index itself is written to QualitySettings.antiAliasing, so "2x" at index 1
-    /// becomes a sample count of 1, not 2.
+    /// QualitySettings.antiAliasing takes the sample count, so index 1 ("2x") gives 2, 2 gives 4
+    /// and 3 gives 8.
     /// </summary>
     public void SetAntiAliasing(bool increase)
     {
         aaIndex = Mathf.Clamp(aaIndex + (increase ? 1 : -1), 0, aaOptions.Length - 1);
 
         var antiAliasingString = aaOptions[aaIndex];
-        QualitySettings.antiAliasing = aaIndex;
+        QualitySettings.antiAliasing = aaIndex == 0 ? 0 : 1 << aaIndex;
 
         qualityIndex = 3;
         qualityText.text = Qualities[qualityIndex];
@@ -334,7 +334,7 @@ public class GraphicsSettings : MonoBehaviour
                 textureIndex = 0;
                 aaIndex = 1;
                 QualitySettings.globalTextureMipmapLimit = textureIndex;
-                QualitySettings.antiAliasing = aaIndex;
+                QualitySettings.antiAliasing = 2;
                 settingTextUpdater();
                 break;
         }
@@ -385,8 +385,9 @@ public class GraphicsSettings : MonoBehaviour
     }
 
     /// <summary>
-    /// Loads the stored indices and pushes them into the sliders. Setting a slider's value can fire
-    /// its change handler, which writes back into CurrentSettings and marks the screen as modified.
+    /// Loads the stored indices, applies them and pushes them into the sliders. Setting a slider's
+    /// value can fire its change handler, which writes back into CurrentSettings and marks the
+    /// screen as modified.
     /// </summary>
     private void applyNewSettings(PlayerData playerData)
     {
@@ -396,18 +397,21 @@ public class GraphicsSettings : MonoBehaviour
             textureIndex = playerData.TextureIndex;
             aaIndex = playerData.AAIndex;
             screenModeIndex = playerData.ScreenModeIndex;
+            QualitySettings.SetQualityLevel(qualityIndex);
+            QualitySettings.globalTextureMipmapLimit = textureIndex;
+            QualitySettings.antiAliasing = aaIndex == 0 ? 0 : 1 << aaIndex;
+            UnityEngine.Screen.fullScreenMode = new[] { FullScreenMode.FullScreenWindow, FullScreenMode.MaximizedWindow, FullScreenMode.Windowed }[screenModeIndex];
 
             volumeSlider.value = playerData.Volume;
-            vsyncToggle.isOn = QualitySettings.vSyncCount != 0;
+            vsyncToggle.isOn = playerData.VSyncState != 0;
+            SetVSync(vsyncToggle.isOn);
 
             // Converts linear slider volume to decibels, so 0.5 gives about -6 dB and 1 gives 0
             // dB. A value of 0 gives -infinity.
             audioMixer.SetFloat("MasterVolume", Mathf.Log10(volumeSlider.value) * 20);
 
-            // Brightness is read from CurrentSettings rather than from playerData, so a restore
-            // from originalSettings keeps the current exposure.
-            BrightnessSlider.value = JsonSaveSystem.CurrentSettings.Exposure;
-            BrightnessAdjust(JsonSaveSystem.CurrentSettings.Exposure);
+            BrightnessSlider.value = playerData.Exposure;
+            BrightnessAdjust(playerData.Exposure);
 
             MouseSlider.value = playerData.MouseSensitivity;
         }
