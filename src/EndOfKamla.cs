@@ -25,12 +25,13 @@ public class EndOfKamla : MonoBehaviour
 
 	private void Awake()
 	{
-		// Picked in Awake so the Invoke in Start waits for the length of the quality-matched clip.
+		// Picked in Awake so Start plays the quality-matched clip and waits for its length.
 		assignClip();
 	}
 
 	private void Start()
 	{
+		vidPlayer.clip = videoClip;
 		vidPlayer.Play();
 		Invoke("LoadNextScene", (float)videoClip.length);
 	}
