@@ -140,6 +140,9 @@ public class DoorScriptCode : MonoBehaviour
         // the transition.
         if (open)
         {
+            // Saved before the fade, as the outer area door does, so continue leads to the house.
+            JsonSaveSystem.CurrentSettings.isContinueActive = true;
+            JsonSaveSystem.SaveToJson();
             fadeOut.SetActive(true);
             fadeOut.GetComponent<UnityEngine.Playables.PlayableDirector>().Play();
             isOpenComplete = true;
