@@ -87,10 +87,11 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void OuterAreaDoorSavesContinueAndLoadsTheHouseThroughTheLoadingScreen()
+        public void OuterAreaDoorAndGateSaveContinueAndLoadTheHouseThroughTheLoadingScreen()
         {
             GameObject loading = null;
             Text tip = null;
+            DoorScriptCode gate = null;
             Scene(GlobalConstants.OUTERAREASCENE, () =>
             {
                 Languages();
@@ -125,6 +126,15 @@ namespace Game.Tests
                 Set(screen, "asyncLoader", loader);
                 Set(screen, "menuDisable", Obj("Player HUD"));
                 Set(door, "loadingScreen", screen);
+
+                var game = Obj("Game Manager").AddComponent<GameManager>();
+                game.EnemyRef = Obj("Kamla", false).AddComponent<Enemy>();
+                game.Player = Obj("Player Body", false).AddComponent<PlayerMovement>();
+                gate = Obj("Main Gate").AddComponent<DoorScriptCode>();
+                gate.isGateOfOuterArea = true;
+                foreach (string field in new[] { "leftHinge", "rightHinge", "leftDoor", "rightDoor" }) Set(gate, field, Obj(field));
+                Set(gate, "fadeOut", fade);
+                Set(gate, "loadingScreen", screen);
             });
             EngineHost.Step();
             EngineHost.Tap(KeyCode.E);
@@ -136,6 +146,15 @@ namespace Game.Tests
             Assert.Contains(tip.text, English.Tips);
             EngineHost.Run(3f);
             Assert.Equal(GlobalConstants.HAVELISCENE, Active);
+
+            JsonSaveSystem.CurrentSettings.isContinueActive = false;
+            JsonSaveSystem.SaveToJson();
+            SceneManager.LoadScene(GlobalConstants.OUTERAREASCENE);
+            EngineHost.Step();
+            gate.DoorOpen();
+            EngineHost.Run(4.4f);
+            Assert.Equal(GlobalConstants.HAVELISCENE, Active);
+            Assert.Contains("\"isContinueActive\": true", File.ReadAllText(SaveFile));
         }
 
         [Fact]
