@@ -332,7 +332,7 @@ namespace UnityEngine.Rendering
         }
     }
 
-    /// <summary>An asset holding volume components, at most one of each type.</summary>
+    /// <summary>An asset holding volume components, at most one of each type (serialized, as in Unity, so the host can fill it).</summary>
     public class VolumeProfile : ScriptableObject
     {
         [SerializeField] internal List<VolumeComponent> components = new List<VolumeComponent>();
