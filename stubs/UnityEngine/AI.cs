@@ -152,7 +152,9 @@ namespace UnityEngine.AI
             float dt = Time.deltaTime;
             if (dt <= 0f) return;
 
-            float step = Math.Min(speed * dt, distance - stop);
+            // A whole step, as Unity's agent takes: it halts on the first frame it is within the stopping distance,
+            // so it ends a little inside it rather than exactly on it.
+            float step = Math.Min(speed * dt, distance);
             Vector3 direction = toTarget * (1f / distance);
             transform.position = position + direction * step;
             currentVelocity = direction * (step / dt);
