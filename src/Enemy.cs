@@ -380,6 +380,7 @@ public class Enemy : MonoBehaviour
                 {
                     CurrentState = AIState.Idle;
                 }
+                previousRunState = AIState.GoTo;
 
                 anim.SetBool("isChasing", false);
                 anim.SetBool("isInvestigating", true);
@@ -412,7 +413,6 @@ public class Enemy : MonoBehaviour
                 Investigate();
                 break;
             case AIState.GoTo:
-                previousRunState = AIState.GoTo;
                 GoTo();
                 break;
             case AIState.Kill:
