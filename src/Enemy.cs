@@ -719,11 +719,10 @@ public class Enemy : MonoBehaviour
         soundManager.EnemyChaseSoundOff();
         kamlaInvestigateStateDialogue(); //playing investigate dialogue
 
-        // reachedLastPlayerPosition is set as soon as the walk is ordered, not on arrival. It
-        // stops the destination from being reissued every frame until investigateWait clears it.
+        // reachedLastPlayerPosition is set on arrival, so the enemy stays to look around until
+        // investigateWait clears it.
         if (distanceFromChasePoint >= 1.4f && !reachedLastPlayerPosition)
         {
-            reachedLastPlayerPosition = true;
             anim.speed = enemyInvestigate * animMultipliertInvestigate;
             Agent.speed = enemyInvestigate;
             Agent.SetDestination(lastPointOfContact);
@@ -751,6 +750,7 @@ public class Enemy : MonoBehaviour
             {
                 // On arrival the enemy stands still and looks around. investigateWait returns it
                 // to Idle after 5 seconds unless a chase takes over.
+                reachedLastPlayerPosition = true;
                 Agent.speed = 0f;
                 anim.speed = 1f;
                 investigateWait();
