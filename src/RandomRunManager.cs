@@ -81,7 +81,7 @@ public class RandomRunManager : MonoBehaviour
 
         if (Vector3.Distance(runSoundSource.transform.position, points[nextPoint].transform.position) < 1f)
         {
-            if(nextPoint==pointsCount-1)
+            if(nextPoint==points.Count-1)
             {
                 isPlayingSound = false;
                 isFinished = true;
