@@ -100,5 +100,32 @@ namespace Game.Tests
             Assert.True(ghost.IsKilling);
             Assert.True(house.Death.isEnemyKill);
         }
+
+        [Fact]
+        public void RunningFootstepsCrossThePointsOnce()
+        {
+            RandomRunManager run = null;
+            AudioSource source = null;
+            House.Load(h =>
+            {
+                Transform points = Scene.Object("Run Points").transform;
+                for (int i = 0; i < 3; i++)
+                {
+                    GameObject point = Scene.Object("Point " + i, points);
+                    point.tag = "Points";
+                    point.transform.position = new Vector3(10 + 2 * i, 0, 10);
+                }
+                Scene.Object("Lamp", points);
+                source = Scene.Make<AudioSource>("Run Sound");
+                run = Scene.Box("Run Trigger", new Vector3(0, 1, 0), new Vector3(4, 4, 4), trigger: true).gameObject
+                    .AddComponent<RandomRunManager>().With(("pointsParent", points), ("runSoundSource", source));
+            });
+            EngineHost.Run(0.5f);
+            Assert.True(source.gameObject.activeSelf);
+            EngineHost.Run(3f);
+            Assert.False(source.gameObject.activeSelf);
+            Assert.True(Vector3.Distance(source.transform.position, new Vector3(14, 0, 10)) < 1f);
+            Assert.Equal(1, PlayerPrefs.GetInt(run.name));
+        }
     }
 }
