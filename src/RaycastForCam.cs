@@ -28,9 +28,7 @@ public class RaycastForCam : MonoBehaviour
         Ray ray = new Ray(transform.position, transform.forward * 5);   //For the ray
         Debug.DrawRay(transform.position, transform.forward * 5, Color.cyan); //For the debug ray
 
-        // This overload reads layerMask as maxDistance and the exclusion as the layer mask, so
-        // layerMask's integer value acts as the ray length.
-        if (Physics.Raycast(ray, out RaycastHit hitinfo, layerMask, ~excludeLayerMask))
+        if (Physics.Raycast(ray, out RaycastHit hitinfo, float.PositiveInfinity, layerMask & ~excludeLayerMask))
         {
             if (hitinfo.collider == null)       //Check if the ray hits nothing
             {
