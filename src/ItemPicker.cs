@@ -276,11 +276,10 @@ public class ItemPicker : Lookable
             }
         }
 
-        // A progressive restart forces the held item back to the world each frame it is still
-        // equipped.
+        // A progressive restart forces the held item back to the world.
         if (ui.IsProgressiveRestart)
         {
-            if (itemRef.IsEquipped())
+            if (GameManager.Instance.CurrentlyHoldingItemPicker == this)
             {
                 Drop();
             }
