@@ -34,7 +34,7 @@ public class OpenableAlmirah : Lookable
     private void Update()
     {
         if (isRayLooking == true && isNear == true && player.CanInteract == true
-            && (GameManager.Instance.EnemyRef.IsKilling == false || GameManager.Instance.EnemyRef.isHidingKill == false))
+            && (GameManager.Instance.EnemyRef.IsKilling == false && GameManager.Instance.EnemyRef.isHidingKill == false))
         {
             outline.enabled = true;
             crosshairActive = true;

@@ -39,7 +39,7 @@ public class OpenableChest : Lookable
         anim.speed = animatorSpeed;
         // isOpen in the condition keeps an opened chest from lighting up again.
         if (isRayLooking == true && IsNear == true
-            && (GameManager.Instance.EnemyRef.IsKilling == false || GameManager.Instance.EnemyRef.isHidingKill == false)
+            && (GameManager.Instance.EnemyRef.IsKilling == false && GameManager.Instance.EnemyRef.isHidingKill == false)
             && isOpen == false)
         {
             outline.enabled = true;

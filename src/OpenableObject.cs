@@ -74,7 +74,7 @@ public class OpenableObject : Lookable
         anim.speed = animatorSpeed;
 
         if (isRayLooking == true && IsNear == true
-            && (GameManager.Instance.EnemyRef.IsKilling == false || GameManager.Instance.EnemyRef.isHidingKill == false))
+            && (GameManager.Instance.EnemyRef.IsKilling == false && GameManager.Instance.EnemyRef.isHidingKill == false))
         {
             outline.enabled = true;
             crosshairActive = true;
