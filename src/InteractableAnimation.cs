@@ -16,7 +16,7 @@ public class InteractableAnimation : Lookable
 
     private void Update()
     {
-        
+        OpenDrawer();
     }
 
     private void OpenDrawer()
