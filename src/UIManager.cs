@@ -195,7 +195,7 @@ public class UIManager : MonoBehaviour
     {
         StopCoroutine(dialogueSubtitleCoroutine(subtitleText, time));
         StopCoroutine(DisplayLine(subtitleText));
-        subtitleTextComponent.text = " ";
+        dialogueSubtitleTextComponent.text = " ";
         dialogueSubtitleObject.SetActive(false);
     }
 
