@@ -117,8 +117,8 @@ public class PlayerMovement : MonoBehaviour
 
     //Kill
     [Header("Kill")]
-    public bool IsKilling;
     private Enemy enemyRef;
+    public bool IsKilling => enemyRef != null && enemyRef.IsKilling;
 
     //VideoPlaying
     public bool isPlayingVid;
