@@ -257,7 +257,7 @@ public class PlayerMovement : MonoBehaviour
 
     /// <summary>
     /// Speed eases down by 3 per second while currentStunTime is under stunTime and above
-    /// stunPlayerSpeed, then eases back up; the stun only ends once speed has risen past
+    /// stunPlayerSpeed, then eases back up; the stun ends once speed is back at
     /// prevPlayerSpeed, so it overshoots by at most one frame's step. Example with defaults: from
     /// 12 to 0.75 takes about 3.75 s, longer than the 1.5 s stun, so speed stops near 7.5 before
     /// recovering.
@@ -277,7 +277,7 @@ public class PlayerMovement : MonoBehaviour
             {
                 speed += 3f*Time.deltaTime;
             }
-            else if (currentStunTime > stunTime && speed > prevPlayerSpeed)
+            else if (currentStunTime > stunTime && speed >= prevPlayerSpeed)
             {
                 IsStun = false;
                 currentStunTime = 0f;
