@@ -1,4 +1,6 @@
+using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -37,5 +39,51 @@ namespace Game.Tests
             EngineHost.Step();
             Assert.Equal(yaw + 20f, house.Player.transform.eulerAngles.y, 1);
         }
+
+        [Fact]
+        public void ScareStunWearsOffAndFirstChaseShowsSprintHint()
+        {
+            GameObject ghost = null;
+            Animation hint = null;
+            House house = House.Load(h =>
+            {
+                ghost = Scene.Object("Peeking Kamla");
+                ghost.transform.position = new Vector3(0, 2, 30);
+                ghost.AddComponent<Animator>();
+                Scene.Box("Peek Trigger", new Vector3(0, 1, 4), new Vector3(4, 4, 2), trigger: true).gameObject.AddComponent<PeekingKamla>()
+                    .With(("peekingKamla", ghost), ("leftPeek", new AnimationClip("Left Peek", 1f))).Wire();
+                hint = Scene.Make<Animation>("Sprint Hint");
+                hint.clip = new AnimationClip("Sprint Hint", 2f);
+                SprintPanel panel = hint.gameObject.AddComponent<SprintPanel>().With(("anim", hint), ("sprint", Scene.Make<Text>("Sprint Text")));
+                Transform spawn = Scene.Object("Kamla Spawn").transform;
+                spawn.position = new Vector3(60, 0, 60);
+                Transform eyes = Scene.Object("Kamla Eyes", h.Enemy.transform).transform;
+                eyes.localPosition = new Vector3(0, 0.5f, 0);
+                h.Enemy.With(("sprintPanel", panel), ("enemySpawnPos", spawn), ("raycastTurret", eyes));
+                h.Player.Lives = 3;
+            });
+            EngineHost.Press(KeyCode.W);
+            EngineHost.Run(1f);
+            EngineHost.Release(KeyCode.W);
+            Assert.True(ghost.activeSelf);
+            Assert.True(house.Player.IsStun);
+            Assert.True(house.Player.DisableSprinting);
+            EngineHost.Run(0.5f);
+            Assert.True(house.Player.speed < 9f, "stunned speed " + house.Player.speed);
+            EngineHost.Run(3f);
+            Assert.False(house.Player.IsStun);
+            Assert.False(house.Player.DisableSprinting);
+            Assert.True(house.Player.speed >= 12f);
+
+            Assert.False(Playing(hint));
+            house.Enemy.transform.position = house.Player.transform.position + new Vector3(0, 0, 4);
+            EngineHost.Run(0.2f);
+            Assert.True(house.Enemy.IsChasing);
+            Assert.True(Playing(hint));
+        }
+
+        // The stand-in keeps whether a legacy animation plays to itself; the hint is that animation.
+        private static bool Playing(Animation a) =>
+            (bool)typeof(Animation).GetProperty("isPlaying", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a);
     }
 }
