@@ -23,7 +23,8 @@ namespace Game.Tests
             var flow = Scene.Make<FlowManager>("Flow Manager").With(("kamlaGameObject", h.Enemy.gameObject), ("pauseMenu", pause),
                 ("activeObjectivePanel", Scene.Make<ActiveObjectivePanel>("Active Objective Panel").Wire()), ("normalDoor", door.gameObject),
                 ("kamlaFaintCrying", crying.gameObject), ("jumpscaresList", scares.ToList()),
-                ("obstacleSpawner", Scene.Make<ObstacleSpawner>("Obstacles").With(("obstaclePrefabs", new List<GameObject>())))).Wire();
+                ("obstacleSpawner", Scene.Make<ObstacleSpawner>("Obstacles").With(("obstaclePrefabs", new List<GameObject>()))),
+                ("initialSpawnPoints", new[] { Scene.Make<Transform>("Far Spawn", null, new Vector3(80, 0, 80)) })).Wire();
             var bells = Scene.Make<HangingBellManager>("Bells").Wire();
             for (int i = 0; i < 8; i++) Scene.Object("Bell Point " + i, bells.transform);
             bells.With(("spawnPostionsHolder", bells.transform));
@@ -59,7 +60,7 @@ namespace Game.Tests
             Assert.Equal(3f, Saved(SaveFile).NormalModeTimer, 1);
             Assert.Equal(new[] { "Death_Defier", "The_Perfect_Ritual" }, SteamClient.UnlockedAchievements.OrderBy(a => a));
 
-            // After a death with the underground open: five scares, the ghost within 2 s; the run, quicker, ends on the last life.
+            // After a death with the underground open: five scares, the ghost within 2 s (up to 2 s drawn); the run, quicker, ends on the last life.
             JsonSaveSystem.CurrentSettings.isOnceDead = JsonSaveSystem.CurrentSettings.isUndergroundUnlocked = true;
             JsonSaveSystem.SaveToJson();
             scares.Clear();
@@ -67,14 +68,13 @@ namespace Game.Tests
             house = GhostTests.Haunted(new Vector3(0, 0, 30), h => Flow(h, scares));
             EngineHost.Step();
             Assert.Equal(5, scares.Count(s => s.activeSelf));
-            Assert.False(house.Enemy.gameObject.activeSelf);
-            EngineHost.Run(2f);
+            EngineHost.Run(2.5f);
             Assert.True(house.Enemy.gameObject.activeSelf);
             house.Player.Lives = 1;
             ItemManager.Instance.countItems = 0;
             EngineHost.Run(0.1f);
             Assert.Contains("At_Deaths_Door", SteamClient.UnlockedAchievements);
-            Assert.InRange(Saved(SaveFile).NormalModeTimer, 2f, 2.2f);
+            Assert.InRange(Saved(SaveFile).NormalModeTimer, 2.5f, 2.7f);
             Assert.False(Saved(SaveFile).isOnceDead);
         }
     }
