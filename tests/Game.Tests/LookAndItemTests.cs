@@ -83,5 +83,39 @@ namespace Game.Tests
             Assert.False(hand.activeSelf);
             Assert.Equal(saltParent, salt.transform.parent);
         }
+            [Fact]
+        public void NightmareDropTimerDropsTheHeldItemBackToItsSpawn()
+        {
+            JsonSaveSystem.LoadFromJson();
+            JsonSaveSystem.CurrentSettings.IsNightmareModeActive = true;
+            JsonSaveSystem.SaveToJson();
+            ItemPicker thali = null;
+            TMPro.TMP_Text timer = null;
+            Transform spawn = null;
+            House house = Load(h =>
+            {
+                thali = Item("Thali", GlobalConstants.RECIPE_ITEM.Thali, new Vector3(0, 1.45f, 1.2f));
+                thali.transform.SetParent(items.itemParent);
+                spawn = Scene.Object("Thali Spawn").transform;
+                spawn.position = thali.transform.position;
+                timer = Scene.Make<TMPro.TMP_Text>("Drop Timer");
+                items.With(("isNightmareMode", true), ("dropTimerLimit", 3f), ("timerText", timer));
+                h.Game.RandomGenMan.With(("itemSpawnParent", items.itemParent), ("thaliSpawnPoint", spawn));
+            });
+            EngineHost.Run(0.5f);
+            InteractionTests.Interact();
+            InteractionTests.Interact();
+            Assert.Equal(house.Player.ItemContainer, thali.transform.parent);
+            EngineHost.Run(1f);
+            Assert.True(timer.gameObject.activeSelf);
+            Assert.Equal("0:01", timer.text);
+
+            EngineHost.Run(2.2f);
+            Assert.Equal(GlobalConstants.RECIPE_ITEM.None, house.Game.CurrentlyHoldingItem);
+            Assert.Equal(items.itemParent, thali.transform.parent);
+            Assert.Equal(spawn.position, thali.transform.position);
+            Assert.False(hand.activeSelf);
+            Assert.False(timer.gameObject.activeSelf);
+        }
     }
 }
