@@ -11,7 +11,7 @@ namespace Game.Tests
         private GameObject hand;
 
         /// <summary>A ritual item standing on a table, as the house holds them.</summary>
-        private static ItemPicker Item(string name, GlobalConstants.RECIPE_ITEM kind, Vector3 at)
+        internal static ItemPicker Item(string name, GlobalConstants.RECIPE_ITEM kind, Vector3 at)
         {
             Scene.Box(name + " Table", at - new Vector3(0, 0.85f, 0), new Vector3(0.8f, 1.2f, 0.8f));
             ItemPicker item = InteractionTests.Prop<ItemPicker>(name, at, new Vector3(0.4f, 0.5f, 0.4f))
