@@ -81,5 +81,138 @@ namespace Game.Tests
             EngineHost.Run(4f);
             Assert.True(Quaternion.Angle(hinge.transform.localRotation, Quaternion.Euler(0, -90, 0)) < 5);
         }
+        [Fact]
+        public void PadlockUmbrellaAndMetalDoors()
+        {
+            Text prompt = null;
+            DoorLocked padlocked = null, umbrellaDoor = null;
+            GameObject keyIcon = null, padlock = null, oldDoor = null, newDoor = null, umbrellaHand = null, needKey = null, locker = null, metalKey = null;
+            ItemPicker umbrella = null;
+            House h = House.Load(h =>
+            {
+                prompt = Kit.Hud(h);
+                h.Game.With(("flowManager", Scene.Make<FlowManager>("Flow Manager")));
+                h.Game.flowManager.gameObject.SetActive(false);
+                GameObject Hinge(string name) => Scene.Make<Animator>(name).gameObject;
+
+                keyIcon = Scene.Make<Image>("Storeroom Key Icon").gameObject;
+                padlock = Scene.Make<Animation>("Padlock").gameObject;
+                padlock.AddComponent<Rigidbody>();
+                (oldDoor, newDoor) = (Scene.Object("Chained Door"), Scene.Object("Open Door"));
+                newDoor.SetActive(false);
+                padlocked = Door<DoorLocked>("Storeroom Door", 0).With(("lockDoorType", DoorLocked.LockDoorMechanism.KEY_UNLOCK), ("keyObject", keyIcon),
+                    ("isAttachedLock", true), ("lockGameObject", padlock), ("doorReplacedFrom", oldDoor), ("doorReplacedWith", newDoor),
+                    ("hingeL", Hinge("Storeroom L")), ("hingeR", Hinge("Storeroom R")), ("kundi", Scene.Make<Animation>("Storeroom Kundi").gameObject)).Wire();
+
+                umbrella = Kit.Items(h, ("Umbrella", GlobalConstants.RECIPE_ITEM.Umbrella, new Vector3(10, 1.6f, 2)))[0];
+                umbrellaHand = Kit.Hands.Find("Umbrella").gameObject;
+                umbrellaDoor = Door<DoorLocked>("Terrace Door", 10).With(("lockDoorType", DoorLocked.LockDoorMechanism.UNLOCKABLE), ("umbrellaInHand", umbrellaHand),
+                    ("hingeL", Hinge("Terrace L")), ("hingeR", Hinge("Terrace R")), ("kundi", Scene.Make<Animation>("Terrace Kundi").gameObject)).Wire();
+
+                (needKey, locker, metalKey) = (Scene.Object("Need Key"), Scene.Object("Locker"), Scene.Object("Metal Key Icon"));
+                locker.transform.position = new Vector3(20, 1.6f, 7);
+                metalKey.SetActive(false);
+                Door<MetalLockedDoor>("Metal Door", 20).With(("needKeyText", needKey), ("Locker", locker), ("keyCheck", metalKey)).Wire();
+            });
+
+            // The padlocked door opens with the key: the lock plays, drops off and is gone, and the open door takes its place.
+            Kit.Stand(h, 0, 4.5f, At(0, 6));
+            Kit.E();
+            Assert.False(padlocked.IsDoorUnlocked);
+            EngineHost.Run(1f);
+            Assert.True(padlocked.IsDoorUnlocked);
+            Assert.True(newDoor.activeSelf);
+            Assert.False(oldDoor.activeSelf);
+            EngineHost.Run(1.6f);
+            Assert.False(padlock.activeSelf);
+
+            // The terrace door is locked from behind until the umbrella, picked up, lifts the latch through the gap.
+            Kit.Stand(h, 10, 4.5f, At(10, 6));
+            Kit.E();
+            Assert.Equal("Locked from behind", prompt.text);
+            EngineHost.Run(1f);
+            Kit.Stand(h, 10, 0.5f, At(10, 2));
+            Kit.E();
+            Assert.True(umbrellaHand.activeSelf);
+            Kit.Stand(h, 10, 4.5f, At(10, 6));
+            Kit.E();
+            EngineHost.Run(1.5f);
+            Assert.True(umbrellaDoor.IsDoorUnlocked);
+            Assert.True(umbrella == null);
+            Assert.Equal(GlobalConstants.RECIPE_ITEM.None, h.Game.CurrentlyHoldingItem);
+
+            // The metal door asks for its key when faced, and opens with it.
+            Kit.Stand(h, 20, 4.5f, At(20, 7));
+            Kit.E();
+            Assert.True(needKey.activeSelf);
+            metalKey.SetActive(true);
+            Kit.Stand(h, 20, 4.6f, At(20, 7));
+            Kit.E();
+            Assert.False(locker.activeSelf);
+            Assert.False(metalKey.activeSelf);
+        }
+        [Fact]
+        public void BookReleasesTheCabinetKeyAndTheGlassShelfTheGangaJal()
+        {
+            Text prompt = null, notice = null;
+            Book book = null;
+            Key key = null;
+            GlassShelf shelf = null;
+            GameObject keyIcon = null;
+            ItemPicker gangajal = null;
+            House h = House.Load(h =>
+            {
+                prompt = Kit.Hud(h);
+                BoxCollider Prop(string name, float x, float z, string tag)
+                {
+                    BoxCollider box = Scene.Box(name, At(x, z), new Vector3(0.3f, 0.3f, 0.3f), tag: tag);
+                    box.gameObject.AddComponent<Outline>();
+                    return box;
+                }
+                book = Prop("Book", 0, 3, "Book").gameObject.AddComponent<Book>().Wire();
+                book.gameObject.AddComponent<Animator>();
+                keyIcon = Scene.Object("Cabinet Key Icon");
+                keyIcon.SetActive(false);
+                key = Prop("Cabinet Key", 1, 3, "BookKey").gameObject.AddComponent<Key>().With(("keyActivator", keyIcon)).Wire();
+                Scene.Box("Book Shelf", new Vector3(0, 1, 2), new Vector3(4, 3, 3), trigger: true).gameObject.AddComponent<BookShelf>().With(("key", key));
+                var popOut = Scene.Make<NotificationPopOut>("Notification");
+                popOut.gameObject.AddComponent<Animator>();
+                notice = Scene.Make<Text>("Notification Text", popOut.transform);
+
+                gangajal = Kit.Items(h, ("GangaJal", GlobalConstants.RECIPE_ITEM.Gangajal, new Vector3(10, 1, 7)))[0];
+                GameObject turret = Scene.Object("Glass Shelf Turret");
+                turret.transform.position = At(10, 7);
+                shelf = Door<GlassShelf>("Glass Shelf", 10).With(("keyCheck", keyIcon), ("gangajal", gangajal.gameObject), ("turret", turret)).Wire();
+                shelf.gameObject.AddComponent<Animation>();
+                shelf.gameObject.AddComponent<Outline>();
+                h.Game.With(("BookRef", book), ("GlassShelfRef", shelf), ("notificationPopOut", popOut));
+            });
+
+            // Without the key the glass shelf only says so.
+            Kit.Stand(h, 10, 4.5f, At(10, 7));
+            Kit.E();
+            Assert.Equal("Need a key to unlock", prompt.text);
+            Assert.False(shelf.unlocked);
+
+            // The book turns when pressed, and the key behind it can then be taken.
+            Kit.Stand(h, 0, 1, At(0, 3));
+            Kit.E();
+            EngineHost.Run(1f);
+            Assert.True(book.HasInteractedWithBook);
+            Kit.Stand(h, 0, 1, At(1, 3));
+            Kit.E();
+            Assert.True(keyIcon.activeSelf);
+            Assert.False(key.gameObject.activeSelf);
+            Assert.Equal("Cabinet key collected", notice.text);
+
+            // With the key the shelf opens, and at the end of its opening the Ganga jal is in hand.
+            Kit.Stand(h, 10, 4.5f, At(10, 7));
+            Kit.E();
+            Assert.True(shelf.unlocked);
+            Assert.False(keyIcon.activeSelf);
+            shelf.GangaJalPick();
+            Assert.Equal(h.Player.ItemContainer, gangajal.transform.parent);
+            Assert.True(h.UI.IsPanelOn);
+        }
     }
 }

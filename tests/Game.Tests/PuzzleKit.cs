@@ -31,9 +31,12 @@ namespace Game.Tests
         /// The item manager with the given items lying at their spots, their courtyard places and their
         /// hand models, and the objective panel that a first pick shows.
         /// </summary>
+        /// <summary>The hand models of the last <see cref="Items"/>, one per item, shown while it is held.</summary>
+        public static Transform Hands;
+
         public static ItemPicker[] Items(House h, params (string name, GlobalConstants.RECIPE_ITEM type, Vector3 at)[] items)
         {
-            Transform courtyard = Scene.Object("Courtyard Items").transform, hands = Scene.Object("Hands").transform;
+            Transform courtyard = Scene.Object("Courtyard Items").transform, hands = Hands = Scene.Object("Hands").transform;
             Transform goTo = Scene.Object("Courtyard GoTo").transform;
             Scene.Object("GoTo 0", goTo);
             var pickers = items.Select(i =>
@@ -52,7 +55,9 @@ namespace Game.Tests
                 ("goToPointsParent", goTo), ("itemParent", Scene.Object("Items").transform)).Wire();
             var menu = Scene.Make<PauseMenuAndRecipeManager>("Pause Menu");
             menu.gameObject.SetActive(false);
-            h.Game.With(("Panel", Scene.Make<ObjectivePanel>("Objective Panel").With(("pauseMenu", menu.Wire())).Wire()));
+            var panel = Scene.Make<ObjectivePanel>("Objective Panel").With(("pauseMenu", menu.Wire())).Wire();
+            panel.gameObject.AddComponent<Animator>();
+            h.Game.With(("Panel", panel));
             return pickers;
         }
 
