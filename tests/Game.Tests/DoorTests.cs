@@ -214,5 +214,60 @@ namespace Game.Tests
             Assert.Equal(h.Player.ItemContainer, gangajal.transform.parent);
             Assert.True(h.UI.IsPanelOn);
         }
+        [Fact]
+        public void CreepyDoorsKnockAndPeekAndTheSmashDoorBursts()
+        {
+            GameObject peeking = null, unlockable = null;
+            SmashDoor smash = null;
+            AudioSource knockSound = null, smashSound = null;
+            House h = House.Load(h =>
+            {
+                Kit.Hud(h);
+                CreepyDoor Creepy(string name, float x, CreepyDoor.CreepyDoorType type)
+                {
+                    GameObject turret = Scene.Object(name + " Turret");
+                    turret.transform.position = At(x, 7);
+                    return Door<CreepyDoor>(name, x).With(("type", type), ("turret", turret),
+                        ("lHingeAni", Scene.Make<Animator>(name + " L")), ("rHingeAni", Scene.Make<Animator>(name + " R"))).Wire();
+                }
+                knockSound = Scene.Make<AudioSource>("Knock Sound");
+                Creepy("Knocking Door", 0, CreepyDoor.CreepyDoorType.KNOCK).With(("audioSource", knockSound));
+                peeking = Scene.Make<Animator>("Peeking Kamla").gameObject;
+                Creepy("Peeking Door", 10, CreepyDoor.CreepyDoorType.PEEK).With(("peekingKamla", peeking), ("ChancePercentage", 100f));
+
+                Transform model = Scene.Make<Animator>("Smash Door Model").transform;
+                Transform turret = Scene.Object("Smash Turret").transform;
+                turret.position = At(20, 7);
+                unlockable = Scene.Object("Unlockable Doors");
+                smashSound = Scene.Make<AudioSource>("Smash Sound");
+                smashSound.clip = new AudioClip("Smash", 1f);
+                smash = Scene.Box("Smash Door", new Vector3(20, 1, 5), new Vector3(3, 3, 3), trigger: true).gameObject.AddComponent<SmashDoor>()
+                    .With(("turret", turret), ("unlockableDoors", unlockable), ("audioSource", smashSound));
+                smash.transform.SetParent(model);
+            });
+
+            // Facing the knocking door, it knocks, once.
+            Kit.Stand(h, 0, 4.5f, At(0, 7));
+            Assert.True(knockSound.isPlaying);
+            EngineHost.Run(1.5f);
+            Assert.False(knockSound.isPlaying);
+
+            // Pressing E at the peeking door shows the ghost peeking out, stuns the player, and she is gone after the clip.
+            Kit.Stand(h, 10, 4.5f, At(10, 7));
+            Kit.E();
+            Assert.True(peeking.activeSelf);
+            Assert.True(h.Player.IsStun);
+            EngineHost.Run(1f);
+            Assert.False(peeking.activeSelf);
+
+            // Stepping in facing the smash door bursts it open, and it is remembered; looking away from afar swaps in the plain doors.
+            Kit.Stand(h, 20, 5, At(20, 7));
+            Assert.True(smashSound.isPlaying);
+            Assert.Equal(1, PlayerPrefs.GetInt("Smash Door"));
+            Assert.False(unlockable.activeSelf);
+            Kit.Stand(h, 20, -2, At(20, -10));
+            Assert.True(unlockable.activeSelf);
+            Assert.False(smash.gameObject.activeInHierarchy);
+        }
     }
 }
