@@ -14,7 +14,7 @@ public class StatuePuzzleManager : MonoBehaviour
     /// <summary>
     /// Each value is a quarter turn count from 0 to 3, written by StatueRotate.
     /// </summary>
-    public int[] currentSequence = {1,1,1,1 };
+    public int[] currentSequence = {0,0,0,0 };
     public bool Unlocked;
     [SerializeField] private bool reached;
 
