@@ -66,5 +66,51 @@ namespace Game.Tests
             Assert.Contains("The_All_Knowing", Steamworks.SteamClient.UnlockedAchievements);
             Assert.Contains("\"TheAllKnowing\": true", File.ReadAllText(SaveFile));
         }
+        [Fact]
+        public void SuitcaseWheelsSetToTheCodeOpenItAndHandOverThePrayerBook()
+        {
+            GameObject lockView = null, playerView = null;
+            Material[] digits = null;
+            ItemPicker prayerBook = null;
+            House h = House.Load(h =>
+            {
+                Kit.Hud(h);
+                prayerBook = Kit.Items(h, ("Prayer Book", GlobalConstants.RECIPE_ITEM.Chalisa, new Vector3(-58, 1, -58)))[0];
+                digits = Enumerable.Range(0, 10).Select(i => new Material { name = "Number " + i }).ToArray();
+                var wheels = Enumerable.Range(1, 3).Select(i =>
+                {
+                    RotateWheel wheel = Scene.Make<RotateWheel>("Lock Wheel " + i, h.Suitcase.transform);
+                    wheel.gameObject.AddComponent<Outline>();
+                    return wheel.Wire().gameObject;
+                }).ToArray();
+                var menu = Scene.Make<PauseMenuAndRecipeManager>("Suitcase Pause Menu");
+                menu.gameObject.SetActive(false);
+                (lockView, playerView) = (Scene.Object("Suitcase Camera"), Scene.Object("Player Camera"));
+                h.Suitcase.gameObject.AddComponent<BoxCollider>().isTrigger = true;
+                h.Suitcase.GetComponent<BoxCollider>().size = new Vector3(3, 3, 3);
+                h.Suitcase.With(("wheels", wheels), ("numberMats", digits), ("pauseMenu", menu), ("prayerBookRef", prayerBook.gameObject),
+                    ("suitcaseCam", lockView), ("playerCam", playerView));
+            });
+            int[] code = UnityEngine.Object.FindObjectsOfType<DecalProjector>().Select(d => Array.IndexOf(digits, d.material)).ToArray();
+
+            Kit.Stand(h, -60, -60.5f, new Vector3(-60, 0, -50));
+            Kit.E();
+            Assert.True(lockView.activeSelf);
+            Assert.False(playerView.activeSelf);
+            for (int wheel = 0; wheel < 3; wheel++)
+            {
+                for (int i = 0; i < code[wheel]; i++)
+                {
+                    EngineHost.Tap(KeyCode.UpArrow);
+                    EngineHost.Run(0.4f);
+                }
+                EngineHost.Tap(KeyCode.RightArrow);
+                EngineHost.Run(0.1f);
+            }
+            Assert.True(h.Suitcase.unlocked);
+            Assert.False(lockView.activeSelf);
+            Assert.True(playerView.activeSelf);
+            Assert.Equal(h.Player.ItemContainer, prayerBook.transform.parent);
+        }
     }
 }
