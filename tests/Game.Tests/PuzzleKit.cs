@@ -27,16 +27,16 @@ namespace Game.Tests
             return prompt;
         }
 
-        /// <summary>
-        /// The item manager with the given items lying at their spots, their courtyard places and their
-        /// hand models, and the objective panel that a first pick shows.
-        /// </summary>
         /// <summary>The hand models of the last <see cref="Items"/>, one per item, shown while it is held.</summary>
         public static Transform Hands;
 
+        /// <summary>
+        /// The item manager with the given items lying at their spots, their courtyard places and their
+        /// hand models (at the camera), and the objective panel that a first pick shows.
+        /// </summary>
         public static ItemPicker[] Items(House h, params (string name, GlobalConstants.RECIPE_ITEM type, Vector3 at)[] items)
         {
-            Transform courtyard = Scene.Object("Courtyard Items").transform, hands = Hands = Scene.Object("Hands").transform;
+            Transform courtyard = Scene.Object("Courtyard Items").transform, hands = Hands = Scene.Object("Hands", h.Camera.transform).transform;
             Transform goTo = Scene.Object("Courtyard GoTo").transform;
             Scene.Object("GoTo 0", goTo);
             var pickers = items.Select(i =>

@@ -112,5 +112,42 @@ namespace Game.Tests
             Assert.True(playerView.activeSelf);
             Assert.Equal(h.Player.ItemContainer, prayerBook.transform.parent);
         }
+        [Fact]
+        public void SmudgeStickHeldAtTheHiddenSpotBringsUpTheKalashPot()
+        {
+            GameObject pot = null, prompt = null, stickInHand = null;
+            House h = House.Load(h =>
+            {
+                Kit.Hud(h);
+                ItemPicker stick = Kit.Items(h, ("Smudge Stick", GlobalConstants.RECIPE_ITEM.Smudge, new Vector3(0, 1.6f, 2)))[0];
+                stickInHand = Kit.Hands.Find("Smudge Stick").gameObject;
+                stickInHand.AddComponent<Animator>();
+                prompt = Scene.Object("Smudge Prompt");
+                stickInHand.AddComponent<FootstepSmudgeStick>().With(("interactGameObject", prompt)).Wire();
+                Transform spot = Scene.Object("Hidden Spot").transform;
+                spot.position = new Vector3(8, 0, 8);
+                pot = Scene.Object("KalashPot");
+                pot.SetActive(false);
+                var footsteps = Scene.Make<AudioSource>("Footsteps");
+                h.Game.With(("footstepManager", Scene.Make<FootStepPuzzleManager>("Footstep Puzzle").With(("spawnPoints", new[] { spot }),
+                    ("kalashPot", pot), ("player", h.Player.gameObject), ("smudgeStick", stickInHand), ("interactGameObject", prompt),
+                    ("footstepAudioSource", footsteps.gameObject)).Wire()));
+            });
+
+            Kit.Stand(h, 0, 1, new Vector3(0, 0, 5));
+            Kit.E();
+            h.UI.UIPanelDeactivate();
+            EngineHost.Run(1.2f);
+            Assert.True(stickInHand.activeSelf);
+            Assert.False(prompt.activeSelf);
+
+            Kit.Stand(h, 8, 7.5f, new Vector3(8, 0, 20));
+            Assert.True(prompt.activeSelf);
+            Kit.E();
+            Assert.True(pot.activeSelf);
+            Assert.True(Vector3.Distance(pot.transform.position, new Vector3(8, 0, 7.8f)) < 0.1f);
+            Assert.False(stickInHand.activeSelf);
+            Assert.False(prompt.activeSelf);
+        }
     }
 }
