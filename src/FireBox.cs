@@ -61,7 +61,6 @@ public class FireBox : Lookable
     #region --> Unity Functions
     void Start()
     {
-        fireParticlesList = new List<ParticleSystem>();
         soundMan = SoundManager.Instance;
         warningText.text = " ";
         ui = UIManager.Instance;

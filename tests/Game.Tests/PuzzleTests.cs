@@ -149,5 +149,80 @@ namespace Game.Tests
             Assert.False(stickInHand.activeSelf);
             Assert.False(prompt.activeSelf);
         }
+        [Fact]
+        public void HandPumpFillsTheBucketAndTwoThrowsPutTheFireOut()
+        {
+            Handpump pump = null;
+            GameObject handle = null, fire = null, fireBox = null;
+            ParticleSystem[] flames = null;
+            ItemPicker bucket = null;
+            House h = House.Load(h =>
+            {
+                Kit.Hud(h);
+                var items = Kit.Items(h, ("Handpump Handle", GlobalConstants.RECIPE_ITEM.None, At(-2, 2)), ("Bucket", GlobalConstants.RECIPE_ITEM.None, At(2, 2)));
+                bucket = items[1];
+                GameObject bucketInHand = Kit.Hands.Find("Bucket").gameObject;
+                bucketInHand.AddComponent<Animation>();
+                T Station<T>(string name, float z) where T : Component
+                {
+                    BoxCollider body = Scene.Box(name, At(0, z), new Vector3(0.5f, 0.5f, 0.5f));
+                    BoxCollider area = body.gameObject.AddComponent<BoxCollider>();
+                    (area.isTrigger, area.size) = (true, new Vector3(8, 8, 8));
+                    return body.gameObject.AddComponent<T>();
+                }
+                handle = Scene.Object("Pump Handle");
+                handle.SetActive(false);
+                var handleAnimation = Scene.Make<HandpumpHandleAnimationScript>("Pump Handle Animation");
+                handleAnimation.gameObject.AddComponent<Animator>();
+                Transform spout = Scene.Object("Spout").transform;
+                spout.position = At(2, 2);
+                pump = Station<Handpump>("Handpump", 3);
+                pump.With(("handpumpHandle", handle), ("handHandle", Kit.Hands.Find("Handpump Handle").gameObject), ("anim", handleAnimation),
+                    ("triggerCollider", pump.GetComponents<BoxCollider>()[1]), ("waterbucketInHand", bucketInHand), ("waterBucketPosition", spout),
+                    ("waterObjectInsidePot", Scene.Make<ParticleSystem>("Water In Bucket").gameObject)).Wire();
+
+                flames = new[] { Scene.Make<ParticleSystem>("Flames"), Scene.Make<ParticleSystem>("Embers") };
+                fire = flames[0].gameObject;
+                fire.AddComponent<AudioSource>();
+                fireBox = Station<FireBox>("Fire Box", 20).With(("handpumpRef", pump), ("fireParticles", fire), ("fireParticlesList", flames),
+                    ("bucketInHand", bucketInHand)).Wire().gameObject;
+            });
+            foreach (ParticleSystem flame in flames) flame.emissionRate = 40;
+
+            void Fill()
+            {
+                Kit.Stand(h, 0, 1, At(0, 3));
+                Kit.E();
+                EngineHost.Press(KeyCode.E);
+                EngineHost.Run(5.5f);
+                EngineHost.Release(KeyCode.E);
+                EngineHost.Run(0.3f);
+                Assert.True(pump.hasFilledWater);
+                Kit.Stand(h, 0, 1, At(2, 2));
+                Kit.E();
+                Kit.Stand(h, 0, 18, At(0, 20));
+                Kit.E();
+            }
+
+            // The handle is attached, the bucket placed under the spout and filled by holding E, then carried to the fire.
+            Kit.Stand(h, 0, 1, At(-2, 2));
+            Kit.E();
+            Kit.Stand(h, 0, 1, At(0, 3));
+            Kit.E();
+            Assert.True(handle.activeSelf);
+            Kit.Stand(h, 0, 1, At(2, 2));
+            Kit.E();
+            Fill();
+            Assert.All(flames, f => Assert.Equal(20f, f.emissionRate));
+            Assert.False(pump.hasFilledWater);
+
+            // A second fill and throw puts the fire out.
+            Fill();
+            EngineHost.Run(1f);
+            Assert.All(flames, f => Assert.False(f.enableEmission));
+            Assert.False(fire.activeSelf);
+            Assert.False(fireBox.activeSelf);
+            Assert.False(bucket.gameObject.activeSelf);
+        }
     }
 }
