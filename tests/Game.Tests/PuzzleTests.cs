@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Rendering.Universal;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -223,6 +224,97 @@ namespace Game.Tests
             Assert.False(fire.activeSelf);
             Assert.False(fireBox.activeSelf);
             Assert.False(bucket.gameObject.activeSelf);
+        }
+        [Fact]
+        public void FifthPushedBrickBringsTheWallDownAndTheThirdCallsTheGhost()
+        {
+            PushableBrick[] bricks = null;
+            Rigidbody[] wall = null;
+            GameObject dust = null, obstacle = null;
+            Transform ghostSpawn = null;
+            House h = House.Load(h =>
+            {
+                Kit.Hud(h);
+                Scene.Box("Shelf", new Vector3(0, 0.95f, 3), new Vector3(6, 1, 0.4f));
+                bricks = Enumerable.Range(0, 5).Select(i =>
+                {
+                    BoxCollider box = Scene.Box("Brick " + i, At(i - 2, 3), new Vector3(0.3f, 0.3f, 0.3f), tag: "Brick");
+                    box.gameObject.AddComponent<Rigidbody>();
+                    box.gameObject.AddComponent<Outline>();
+                    return box.gameObject.AddComponent<PushableBrick>();
+                }).ToArray();
+                var material = new Material();
+                wall = Enumerable.Range(0, 3).Select(i =>
+                {
+                    Rigidbody brick = Scene.Make<Rigidbody>("Wall Brick " + i, null, new Vector3(i, 0.5f, 10));
+                    brick.gameObject.AddComponent<MeshRenderer>().sharedMaterial = material;
+                    brick.gameObject.AddComponent<BrickRigidbodyDisabler>();
+                    return brick;
+                }).ToArray();
+                dust = Scene.Make<ParticleSystem>("Wall Dust").gameObject;
+                obstacle = Scene.Object("Brick Obstacle");
+                ghostSpawn = Scene.Object("Behind The Wall").transform;
+                ghostSpawn.position = new Vector3(0, 0, 12);
+                Scene.Box("Brick Wall", new Vector3(0, 1, 2), new Vector3(8, 3, 4), trigger: true).gameObject.AddComponent<BrickManager>()
+                    .With(("brickGroup", wall.Select(b => b.gameObject)), ("particleSystem", dust), ("kamlaGameObject", h.Enemy.gameObject),
+                        ("brickObstacleParent", obstacle), ("spawnPoint", ghostSpawn)).Wire();
+            });
+
+            for (int i = 0; i < 5; i++)
+            {
+                Kit.Stand(h, i - 2, 1, At(i - 2, 3));
+                Kit.E();
+                EngineHost.Run(1f);
+                Assert.True(bricks[i].transform.position.y < 0.5f, "brick " + i + " at " + bricks[i].transform.position.y);
+                if (i == 2)
+                {
+                    // She comes out behind the wall and runs at the player.
+                    Assert.True(Vector3.Distance(h.Enemy.transform.position, ghostSpawn.position) < 6f);
+                    Assert.True(h.Enemy.IsChasing);
+                    h.Enemy.gameObject.SetActive(false);
+                }
+            }
+            Assert.True(dust.activeSelf);
+            Assert.True(dust.GetComponent<ParticleSystem>().isPlaying);
+            Assert.All(wall, b => Assert.True(b.transform.position.x != Array.IndexOf(wall, b) || b.transform.position.y != 0.5f));
+            EngineHost.Run(4f);
+            Assert.False(obstacle.activeSelf);
+        }
+
+        [Fact]
+        public void WallKeySlidesTheWallAndUnlocksTheUndergroundAndNightmare()
+        {
+            Animation slidingWall = null;
+            GameObject placedKey = null;
+            Text prompt = null;
+            House h = House.Load(h =>
+            {
+                prompt = Kit.Hud(h);
+                Kit.Items(h, ("Wall Key", GlobalConstants.RECIPE_ITEM.None, At(0, 2)));
+                slidingWall = Scene.Make<Animation>("Sliding Wall");
+                slidingWall.gameObject.AddComponent<AudioSource>();
+                placedKey = Scene.Object("Placed Wall Key");
+                placedKey.SetActive(false);
+                Scene.Box("Wall Key Slot", new Vector3(10, 1, 5), new Vector3(3, 3, 3), trigger: true).gameObject.AddComponent<ItemDetectForWallSlide>()
+                    .With(("keyObject", Kit.Hands.Find("Wall Key").gameObject), ("slidingWall", slidingWall.gameObject), ("slideItemPlaced", placedKey)).Wire();
+                var footsteps = Scene.Make<FootStepPuzzleManager>("Footstep Puzzle").With(("spawnPoints", new[] { Scene.Object("Spot").transform }),
+                    ("undergroundSpawnPoints", new[] { Scene.Object("Underground Spot").transform })).Wire();
+                footsteps.gameObject.SetActive(false);
+                h.Game.With(("footstepManager", footsteps));
+            });
+
+            Kit.Stand(h, 10, 5, At(10, 8));
+            Kit.E();
+            Assert.Equal("Something can be placed here", prompt.text);
+            Kit.Stand(h, 0, 1, At(0, 2));
+            Kit.E();
+            Kit.Stand(h, 10, 5, At(10, 8));
+            Kit.E();
+            Assert.True(placedKey.activeSelf);
+            Assert.Equal(GlobalConstants.RECIPE_ITEM.None, h.Game.CurrentlyHoldingItem);
+            string saved = File.ReadAllText(SaveFile);
+            Assert.Contains("\"isUndergroundUnlocked\": true", saved);
+            Assert.Contains("\"IsNightmareModeUnlocked\": true", saved);
         }
     }
 }
