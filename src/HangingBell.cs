@@ -31,6 +31,19 @@ public class HangingBell : MonoBehaviour
 		outlineDisable();
 	}
 
+	private void Update()
+	{
+		// A rung bell re-arms at a new spot once the player is out of range and not facing it.
+		if (isactivated && Vector3.Distance(transform.position, GameManager.Instance.Player.transform.position) > rangeBeforeRespawn)
+		{
+			dotProductCalculator();
+			if (dotProd < 0)
+			{
+				RespawnCallTrigger();
+			}
+		}
+	}
+
 	/// <summary>
 	/// Clears the rung flag and takes the next free spawn point from the manager, so the bell can
 	/// be rung again somewhere else.

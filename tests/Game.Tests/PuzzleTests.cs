@@ -316,5 +316,46 @@ namespace Game.Tests
             Assert.Contains("\"isUndergroundUnlocked\": true", saved);
             Assert.Contains("\"IsNightmareModeUnlocked\": true", saved);
         }
+        [Fact]
+        public void BellRingsAndCallsTheGhostThenReArmsElsewhereOnceLeft()
+        {
+            Transform bells = null;
+            Vector3[] spots = { new Vector3(0, 1, 10), new Vector3(10, 1, 10), new Vector3(20, 1, 10) };
+            House h = House.Load(h =>
+            {
+                Kit.Hud(h);
+                GameObject prefabs = Scene.Object("Prefabs");
+                prefabs.SetActive(false);
+                BoxCollider bell = Scene.Box("Hanging Bell", Vector3.zero, new Vector3(2, 2, 2), trigger: true);
+                bell.transform.SetParent(prefabs.transform);
+                bell.gameObject.AddComponent<Animation>();
+                bell.gameObject.AddComponent<Outline>();
+                bell.gameObject.AddComponent<HangingBell>().With(("gotoPosition", bell.transform), ("dotProdPoint", bell.gameObject)).Wire();
+                Transform holder = Scene.Object("Bell Spots").transform;
+                foreach (Vector3 spot in spots) Scene.Object("Spot", holder).transform.position = spot;
+                bells = Scene.Object("Bells").transform;
+                h.Game.With(("hangingBellManager", Scene.Make<HangingBellManager>("Bell Manager")
+                    .With(("spawnPostionsHolder", holder), ("bellHolder", bells), ("bellPrefab", bell.gameObject))));
+            });
+            Transform rung = bells.GetChild(0);
+            Vector3 first = rung.position;
+            Assert.Contains(first, spots);
+
+            Kit.Stand(h, first.x, first.z, first + new Vector3(0, 0, 1));
+            Assert.True(rung.GetComponent<Outline>().enabled);
+            EngineHost.Run(0.6f);
+            Assert.True(h.Enemy.IsInGoTo);
+            Assert.True(Vector3.Distance(h.Enemy.GoToLocation.position, new Vector3(first.x, h.Enemy.GoToLocation.position.y, first.z)) < 0.01f);
+
+            // Walking off while it is in sight leaves it; out of range and turned away, it hangs at another spot, ready again.
+            Kit.Stand(h, first.x, first.z - 20, first);
+            Assert.Equal(first, rung.position);
+            Kit.Stand(h, first.x, first.z - 20, first - new Vector3(0, 0, 40));
+            Assert.NotEqual(first, rung.position);
+            Assert.Contains(rung.position, spots);
+            EngineHost.Run(1.2f);
+            Kit.Stand(h, rung.position.x, rung.position.z, rung.position + new Vector3(0, 0, 1));
+            Assert.True(rung.GetComponent<Outline>().enabled);
+        }
     }
 }
