@@ -357,5 +357,43 @@ namespace Game.Tests
             Kit.Stand(h, rung.position.x, rung.position.z, rung.position + new Vector3(0, 0, 1));
             Assert.True(rung.GetComponent<Outline>().enabled);
         }
+        [Fact]
+        public void GaneshIdolOnTheAltarLightsTheFireAndItsZoneSendsTheGhostAway()
+        {
+            GameObject idolOnAltar = null, fire = null, zone = null;
+            ItemPicker idol = null;
+            House h = House.Load(h =>
+            {
+                Kit.Hud(h);
+                idol = Kit.Items(h, ("Ganpati Murti", GlobalConstants.RECIPE_ITEM.Ganesh, At(0, 2)))[0];
+                (idolOnAltar, fire) = (Scene.Object("Ganpati In Mandir"), Scene.Object("Mandir Fire"));
+                zone = Scene.Box("Protection Zone", new Vector3(20, 1, 5), new Vector3(4, 3, 4), trigger: true).gameObject;
+                zone.AddComponent<ProtectionZone>();
+                Scene.Box("Altar", new Vector3(10, 1, 5), new Vector3(3, 3, 3), trigger: true).gameObject.AddComponent<GaneshMurtiManager>()
+                    .With(("ganeshMurtiInMandir", idolOnAltar), ("ganeshMurtiInHand", Kit.Hands.Find("Ganpati Murti").gameObject),
+                        ("protectionZone", zone), ("fireParticles", fire)).Wire();
+            });
+            Assert.False(fire.activeSelf);
+
+            Kit.Stand(h, 0, 1, At(0, 2));
+            Kit.E();
+            h.UI.UIPanelDeactivate();
+            Kit.Stand(h, 10, 5, At(10, 8));
+            Kit.E();
+            Assert.True(idolOnAltar.activeSelf);
+            Assert.True(fire.activeSelf);
+            Assert.True(idol == null);
+
+            // She hunts the player from across the yard; inside the zone the hunt ends.
+            h.Enemy.transform.position = new Vector3(20, 0, 25);
+            h.Enemy.KamlaChaseSwitch();
+            EngineHost.Run(0.5f);
+            Assert.True(h.Enemy.IsChasing);
+            Kit.Stand(h, 20, 5, At(20, 8));
+            EngineHost.Run(0.5f);
+            Assert.True(h.Player.IsInMandir);
+            Assert.False(h.Enemy.IsChasing);
+            Assert.Equal(Enemy.AIState.Idle, h.Enemy.CurrentState);
+        }
     }
 }
