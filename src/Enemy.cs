@@ -200,6 +200,12 @@ public class Enemy : MonoBehaviour
 
     void Update()
     {
+        // A smudge-stick mine holds her where she stands until the manager's stun timer clears it.
+        bool stunned = SmudgeStickManager.Instance != null && SmudgeStickManager.Instance.SmudgeEffect;
+        Agent.isStopped = stunned;
+        anim.SetBool(GlobalConstants.ANIM_STUN, stunned);
+        if (stunned) return;
+
         enemyWallCheck();
 
         stateChangeHandler();
