@@ -67,6 +67,7 @@ namespace Game.Tests
             Assert.Contains("The_All_Knowing", Steamworks.SteamClient.UnlockedAchievements);
             Assert.Contains("\"TheAllKnowing\": true", File.ReadAllText(SaveFile));
         }
+
         [Fact]
         public void SuitcaseWheelsSetToTheCodeOpenItAndHandOverThePrayerBook()
         {
@@ -113,6 +114,7 @@ namespace Game.Tests
             Assert.True(playerView.activeSelf);
             Assert.Equal(h.Player.ItemContainer, prayerBook.transform.parent);
         }
+
         [Fact]
         public void SmudgeStickHeldAtTheHiddenSpotBringsUpTheKalashPot()
         {
@@ -150,6 +152,7 @@ namespace Game.Tests
             Assert.False(stickInHand.activeSelf);
             Assert.False(prompt.activeSelf);
         }
+
         [Fact]
         public void HandPumpFillsTheBucketAndTwoThrowsPutTheFireOut()
         {
@@ -225,6 +228,7 @@ namespace Game.Tests
             Assert.False(fireBox.activeSelf);
             Assert.False(bucket.gameObject.activeSelf);
         }
+
         [Fact]
         public void FifthPushedBrickBringsTheWallDownAndTheThirdCallsTheGhost()
         {
@@ -316,11 +320,13 @@ namespace Game.Tests
             Assert.Contains("\"isUndergroundUnlocked\": true", saved);
             Assert.Contains("\"IsNightmareModeUnlocked\": true", saved);
         }
+
         [Fact]
         public void BellRingsAndCallsTheGhostThenReArmsElsewhereOnceLeft()
         {
             Transform bells = null;
-            Vector3[] spots = { new Vector3(0, 1, 10), new Vector3(10, 1, 10), new Vector3(20, 1, 10) };
+            // More spots than the three bells of normal difficulty, so a bell always has a free one to move to.
+            Vector3[] spots = Enumerable.Range(0, 6).Select(i => new Vector3(10 * i, 1, 10)).ToArray();
             House h = House.Load(h =>
             {
                 Kit.Hud(h);
@@ -357,6 +363,7 @@ namespace Game.Tests
             Kit.Stand(h, rung.position.x, rung.position.z, rung.position + new Vector3(0, 0, 1));
             Assert.True(rung.GetComponent<Outline>().enabled);
         }
+
         [Fact]
         public void GaneshIdolOnTheAltarLightsTheFireAndItsZoneSendsTheGhostAway()
         {
