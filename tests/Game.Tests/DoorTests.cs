@@ -6,8 +6,6 @@ namespace Game.Tests
 {
     public class DoorTests : GameTest
     {
-        private static Vector3 At(float x, float z) => new Vector3(x, 1.6f, z);
-
         private static T Door<T>(string name, float x) where T : Component =>
             Scene.Box(name, new Vector3(x, 1, 6), new Vector3(3, 3, 3), trigger: true).gameObject.AddComponent<T>();
 
@@ -45,7 +43,7 @@ namespace Game.Tests
             });
 
             // The plain door swings open on E, and shut on the next E.
-            Kit.Stand(h, 0, 4.5f, At(0, 6));
+            Kit.Stand(h, 0, 4.5f, Kit.At(0, 6));
             Kit.E();
             EngineHost.Run(2f);
             Assert.True(Quaternion.Angle(hinge.transform.localRotation, Quaternion.Euler(0, -90, 0)) < 5);
@@ -54,7 +52,7 @@ namespace Game.Tests
             Assert.True(Quaternion.Angle(hinge.transform.localRotation, Quaternion.identity) < 5);
 
             // The bedroom door rattles and asks for its key; with the key held it unlocks and the key is used.
-            Kit.Stand(h, 10, 4.5f, At(10, 6));
+            Kit.Stand(h, 10, 4.5f, Kit.At(10, 6));
             Kit.E();
             Assert.True(prompt.gameObject.activeSelf);
             Assert.Equal("Needs the bedroom key", prompt.text);
@@ -67,7 +65,7 @@ namespace Game.Tests
             Assert.False(prompt.gameObject.activeSelf);
 
             // The intro door starts the crying event; once the ghost has smashed it, it is locked from behind.
-            Kit.Stand(h, 20, 4.5f, At(20, 6));
+            Kit.Stand(h, 20, 4.5f, Kit.At(20, 6));
             Kit.E();
             EngineHost.Run(1f);
             Assert.False(cryColliders.activeSelf);
@@ -76,7 +74,7 @@ namespace Game.Tests
             Assert.Equal("Locked from behind", prompt.text);
 
             // The ghost walking into the plain door opens it on its own.
-            Kit.Stand(h, 40, 0, At(40, 6));
+            Kit.Stand(h, 40, 0, Kit.At(40, 6));
             h.Enemy.transform.position = new Vector3(0, 0, 6);
             EngineHost.Run(4f);
             Assert.True(Quaternion.Angle(hinge.transform.localRotation, Quaternion.Euler(0, -90, 0)) < 5);
@@ -116,7 +114,7 @@ namespace Game.Tests
             });
 
             // The padlocked door opens with the key: the lock plays, drops off and is gone, and the open door takes its place.
-            Kit.Stand(h, 0, 4.5f, At(0, 6));
+            Kit.Stand(h, 0, 4.5f, Kit.At(0, 6));
             Kit.E();
             Assert.False(padlocked.IsDoorUnlocked);
             EngineHost.Run(1f);
@@ -127,14 +125,14 @@ namespace Game.Tests
             Assert.False(padlock.activeSelf);
 
             // The terrace door is locked from behind until the umbrella, picked up, lifts the latch through the gap.
-            Kit.Stand(h, 10, 4.5f, At(10, 6));
+            Kit.Stand(h, 10, 4.5f, Kit.At(10, 6));
             Kit.E();
             Assert.Equal("Locked from behind", prompt.text);
             EngineHost.Run(1f);
-            Kit.Stand(h, 10, 0.5f, At(10, 2));
+            Kit.Stand(h, 10, 0.5f, Kit.At(10, 2));
             Kit.E();
             Assert.True(umbrellaHand.activeSelf);
-            Kit.Stand(h, 10, 4.5f, At(10, 6));
+            Kit.Stand(h, 10, 4.5f, Kit.At(10, 6));
             Kit.E();
             EngineHost.Run(1.5f);
             Assert.True(umbrellaDoor.IsDoorUnlocked);
@@ -142,11 +140,11 @@ namespace Game.Tests
             Assert.Equal(GlobalConstants.RECIPE_ITEM.None, h.Game.CurrentlyHoldingItem);
 
             // The metal door asks for its key when faced, and opens with it.
-            Kit.Stand(h, 20, 4.5f, At(20, 7));
+            Kit.Stand(h, 20, 4.5f, Kit.At(20, 7));
             Kit.E();
             Assert.True(needKey.activeSelf);
             metalKey.SetActive(true);
-            Kit.Stand(h, 20, 4.6f, At(20, 7));
+            Kit.Stand(h, 20, 4.6f, Kit.At(20, 7));
             Kit.E();
             Assert.False(locker.activeSelf);
             Assert.False(metalKey.activeSelf);
@@ -165,7 +163,7 @@ namespace Game.Tests
                 prompt = Kit.Hud(h);
                 BoxCollider Prop(string name, float x, float z, string tag)
                 {
-                    BoxCollider box = Scene.Box(name, At(x, z), new Vector3(0.3f, 0.3f, 0.3f), tag: tag);
+                    BoxCollider box = Scene.Box(name, Kit.At(x, z), new Vector3(0.3f, 0.3f, 0.3f), tag: tag);
                     box.gameObject.AddComponent<Outline>();
                     return box;
                 }
@@ -181,7 +179,7 @@ namespace Game.Tests
 
                 gangajal = Kit.Items(h, ("GangaJal", GlobalConstants.RECIPE_ITEM.Gangajal, new Vector3(10, 1, 7)))[0];
                 GameObject turret = Scene.Object("Glass Shelf Turret");
-                turret.transform.position = At(10, 7);
+                turret.transform.position = Kit.At(10, 7);
                 shelf = Door<GlassShelf>("Glass Shelf", 10).With(("keyCheck", keyIcon), ("gangajal", gangajal.gameObject), ("turret", turret)).Wire();
                 shelf.gameObject.AddComponent<Animation>();
                 shelf.gameObject.AddComponent<Outline>();
@@ -189,24 +187,24 @@ namespace Game.Tests
             });
 
             // Without the key the glass shelf only says so.
-            Kit.Stand(h, 10, 4.5f, At(10, 7));
+            Kit.Stand(h, 10, 4.5f, Kit.At(10, 7));
             Kit.E();
             Assert.Equal("Need a key to unlock", prompt.text);
             Assert.False(shelf.unlocked);
 
             // The book turns when pressed, and the key behind it can then be taken.
-            Kit.Stand(h, 0, 1, At(0, 3));
+            Kit.Stand(h, 0, 1, Kit.At(0, 3));
             Kit.E();
             EngineHost.Run(1f);
             Assert.True(book.HasInteractedWithBook);
-            Kit.Stand(h, 0, 1, At(1, 3));
+            Kit.Stand(h, 0, 1, Kit.At(1, 3));
             Kit.E();
             Assert.True(keyIcon.activeSelf);
             Assert.False(key.gameObject.activeSelf);
             Assert.Equal("Cabinet key collected", notice.text);
 
             // With the key the shelf opens, and at the end of its opening the Ganga jal is in hand.
-            Kit.Stand(h, 10, 4.5f, At(10, 7));
+            Kit.Stand(h, 10, 4.5f, Kit.At(10, 7));
             Kit.E();
             Assert.True(shelf.unlocked);
             Assert.False(keyIcon.activeSelf);
@@ -226,7 +224,7 @@ namespace Game.Tests
                 CreepyDoor Creepy(string name, float x, CreepyDoor.CreepyDoorType type)
                 {
                     GameObject turret = Scene.Object(name + " Turret");
-                    turret.transform.position = At(x, 7);
+                    turret.transform.position = Kit.At(x, 7);
                     return Door<CreepyDoor>(name, x).With(("type", type), ("turret", turret),
                         ("lHingeAni", Scene.Make<Animator>(name + " L")), ("rHingeAni", Scene.Make<Animator>(name + " R"))).Wire();
                 }
@@ -237,7 +235,7 @@ namespace Game.Tests
 
                 Transform model = Scene.Make<Animator>("Smash Door Model").transform;
                 Transform turret = Scene.Object("Smash Turret").transform;
-                turret.position = At(20, 7);
+                turret.position = Kit.At(20, 7);
                 unlockable = Scene.Object("Unlockable Doors");
                 smashSound = Scene.Make<AudioSource>("Smash Sound");
                 smashSound.clip = new AudioClip("Smash", 1f);
@@ -247,13 +245,13 @@ namespace Game.Tests
             });
 
             // Facing the knocking door, it knocks, once.
-            Kit.Stand(h, 0, 4.5f, At(0, 7));
+            Kit.Stand(h, 0, 4.5f, Kit.At(0, 7));
             Assert.True(knockSound.isPlaying);
             EngineHost.Run(1.5f);
             Assert.False(knockSound.isPlaying);
 
             // Pressing E at the peeking door shows the ghost peeking out, stuns the player, and she is gone after the clip.
-            Kit.Stand(h, 10, 4.5f, At(10, 7));
+            Kit.Stand(h, 10, 4.5f, Kit.At(10, 7));
             Kit.E();
             Assert.True(peeking.activeSelf);
             Assert.True(h.Player.IsStun);
@@ -261,11 +259,11 @@ namespace Game.Tests
             Assert.False(peeking.activeSelf);
 
             // Stepping in facing the smash door bursts it open, and it is remembered; looking away from afar swaps in the plain doors.
-            Kit.Stand(h, 20, 5, At(20, 7));
+            Kit.Stand(h, 20, 5, Kit.At(20, 7));
             Assert.True(smashSound.isPlaying);
             Assert.Equal(1, PlayerPrefs.GetInt("Smash Door"));
             Assert.False(unlockable.activeSelf);
-            Kit.Stand(h, 20, -2, At(20, -10));
+            Kit.Stand(h, 20, -2, Kit.At(20, -10));
             Assert.True(unlockable.activeSelf);
             Assert.False(smash.gameObject.activeInHierarchy);
         }

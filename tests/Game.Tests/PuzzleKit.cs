@@ -79,6 +79,7 @@ namespace Game.Tests
             EngineHost.Run(0.3f);
         }
 
-        public static Vector3 Eye(House h) => h.Camera.transform.position;
+        /// <summary>A point at the player's eye height, where the look ray runs.</summary>
+        public static Vector3 At(float x, float z) => new Vector3(x, 1.6f, z);
     }
 }

@@ -10,8 +10,6 @@ namespace Game.Tests
 {
     public class PuzzleTests : GameTest
     {
-        private static Vector3 At(float x, float z) => new Vector3(x, 1.6f, z);
-
         [Fact]
         public void StatuesTurnedAsTheDecalsShowReleaseTheCamphor()
         {
@@ -25,7 +23,7 @@ namespace Game.Tests
                 camphor = Kit.Items(h, ("Camphor", GlobalConstants.RECIPE_ITEM.Camphor, new Vector3(0, 1, 8)))[0];
                 statues = Enumerable.Range(0, 4).Select(i =>
                 {
-                    BoxCollider box = Scene.Box("Statue " + i, At(2 * i - 3, 3), new Vector3(0.5f, 0.5f, 0.5f), tag: "Statue");
+                    BoxCollider box = Scene.Box("Statue " + i, Kit.At(2 * i - 3, 3), new Vector3(0.5f, 0.5f, 0.5f), tag: "Statue");
                     box.gameObject.AddComponent<Outline>();
                     return box.gameObject.AddComponent<StatueRotate>().With(("statueNumber", i));
                 }).ToArray();
@@ -51,7 +49,7 @@ namespace Game.Tests
 
             for (int i = 0; i < 4; i++)
             {
-                Kit.Stand(h, 2 * i - 3, 1, At(2 * i - 3, 3));
+                Kit.Stand(h, 2 * i - 3, 1, Kit.At(2 * i - 3, 3));
                 for (int turn = 0; turn < shown[i]; turn++)
                 {
                     Quaternion before = statues[i].transform.localRotation;
@@ -163,13 +161,13 @@ namespace Game.Tests
             House h = House.Load(h =>
             {
                 Kit.Hud(h);
-                var items = Kit.Items(h, ("Handpump Handle", GlobalConstants.RECIPE_ITEM.None, At(-2, 2)), ("Bucket", GlobalConstants.RECIPE_ITEM.None, At(2, 2)));
+                var items = Kit.Items(h, ("Handpump Handle", GlobalConstants.RECIPE_ITEM.None, Kit.At(-2, 2)), ("Bucket", GlobalConstants.RECIPE_ITEM.None, Kit.At(2, 2)));
                 bucket = items[1];
                 GameObject bucketInHand = Kit.Hands.Find("Bucket").gameObject;
                 bucketInHand.AddComponent<Animation>();
                 T Station<T>(string name, float z) where T : Component
                 {
-                    BoxCollider body = Scene.Box(name, At(0, z), new Vector3(0.5f, 0.5f, 0.5f));
+                    BoxCollider body = Scene.Box(name, Kit.At(0, z), new Vector3(0.5f, 0.5f, 0.5f));
                     BoxCollider area = body.gameObject.AddComponent<BoxCollider>();
                     (area.isTrigger, area.size) = (true, new Vector3(8, 8, 8));
                     return body.gameObject.AddComponent<T>();
@@ -179,7 +177,7 @@ namespace Game.Tests
                 var handleAnimation = Scene.Make<HandpumpHandleAnimationScript>("Pump Handle Animation");
                 handleAnimation.gameObject.AddComponent<Animator>();
                 Transform spout = Scene.Object("Spout").transform;
-                spout.position = At(2, 2);
+                spout.position = Kit.At(2, 2);
                 pump = Station<Handpump>("Handpump", 3);
                 pump.With(("handpumpHandle", handle), ("handHandle", Kit.Hands.Find("Handpump Handle").gameObject), ("anim", handleAnimation),
                     ("triggerCollider", pump.GetComponents<BoxCollider>()[1]), ("waterbucketInHand", bucketInHand), ("waterBucketPosition", spout),
@@ -195,26 +193,26 @@ namespace Game.Tests
 
             void Fill()
             {
-                Kit.Stand(h, 0, 1, At(0, 3));
+                Kit.Stand(h, 0, 1, Kit.At(0, 3));
                 Kit.E();
                 EngineHost.Press(KeyCode.E);
                 EngineHost.Run(5.5f);
                 EngineHost.Release(KeyCode.E);
                 EngineHost.Run(0.3f);
                 Assert.True(pump.hasFilledWater);
-                Kit.Stand(h, 0, 1, At(2, 2));
+                Kit.Stand(h, 0, 1, Kit.At(2, 2));
                 Kit.E();
-                Kit.Stand(h, 0, 18, At(0, 20));
+                Kit.Stand(h, 0, 18, Kit.At(0, 20));
                 Kit.E();
             }
 
             // The handle is attached, the bucket placed under the spout and filled by holding E, then carried to the fire.
-            Kit.Stand(h, 0, 1, At(-2, 2));
+            Kit.Stand(h, 0, 1, Kit.At(-2, 2));
             Kit.E();
-            Kit.Stand(h, 0, 1, At(0, 3));
+            Kit.Stand(h, 0, 1, Kit.At(0, 3));
             Kit.E();
             Assert.True(handle.activeSelf);
-            Kit.Stand(h, 0, 1, At(2, 2));
+            Kit.Stand(h, 0, 1, Kit.At(2, 2));
             Kit.E();
             Fill();
             Assert.All(flames, f => Assert.Equal(20f, f.emissionRate));
@@ -242,7 +240,7 @@ namespace Game.Tests
                 Scene.Box("Shelf", new Vector3(0, 0.95f, 3), new Vector3(6, 1, 0.4f));
                 bricks = Enumerable.Range(0, 5).Select(i =>
                 {
-                    BoxCollider box = Scene.Box("Brick " + i, At(i - 2, 3), new Vector3(0.3f, 0.3f, 0.3f), tag: "Brick");
+                    BoxCollider box = Scene.Box("Brick " + i, Kit.At(i - 2, 3), new Vector3(0.3f, 0.3f, 0.3f), tag: "Brick");
                     box.gameObject.AddComponent<Rigidbody>();
                     box.gameObject.AddComponent<Outline>();
                     return box.gameObject.AddComponent<PushableBrick>();
@@ -266,7 +264,7 @@ namespace Game.Tests
 
             for (int i = 0; i < 5; i++)
             {
-                Kit.Stand(h, i - 2, 1, At(i - 2, 3));
+                Kit.Stand(h, i - 2, 1, Kit.At(i - 2, 3));
                 Kit.E();
                 EngineHost.Run(1f);
                 Assert.True(bricks[i].transform.position.y < 0.5f, "brick " + i + " at " + bricks[i].transform.position.y);
@@ -294,7 +292,7 @@ namespace Game.Tests
             House h = House.Load(h =>
             {
                 prompt = Kit.Hud(h);
-                Kit.Items(h, ("Wall Key", GlobalConstants.RECIPE_ITEM.None, At(0, 2)));
+                Kit.Items(h, ("Wall Key", GlobalConstants.RECIPE_ITEM.None, Kit.At(0, 2)));
                 slidingWall = Scene.Make<Animation>("Sliding Wall");
                 slidingWall.gameObject.AddComponent<AudioSource>();
                 placedKey = Scene.Object("Placed Wall Key");
@@ -307,12 +305,12 @@ namespace Game.Tests
                 h.Game.With(("footstepManager", footsteps));
             });
 
-            Kit.Stand(h, 10, 5, At(10, 8));
+            Kit.Stand(h, 10, 5, Kit.At(10, 8));
             Kit.E();
             Assert.Equal("Something can be placed here", prompt.text);
-            Kit.Stand(h, 0, 1, At(0, 2));
+            Kit.Stand(h, 0, 1, Kit.At(0, 2));
             Kit.E();
-            Kit.Stand(h, 10, 5, At(10, 8));
+            Kit.Stand(h, 10, 5, Kit.At(10, 8));
             Kit.E();
             Assert.True(placedKey.activeSelf);
             Assert.Equal(GlobalConstants.RECIPE_ITEM.None, h.Game.CurrentlyHoldingItem);
@@ -360,8 +358,13 @@ namespace Game.Tests
             Assert.NotEqual(first, rung.position);
             Assert.Contains(rung.position, spots);
             EngineHost.Run(1.2f);
+
+            // In nightmare mode a bell sets her on the player at once.
+            JsonSaveSystem.CurrentSettings.IsNightmareModeActive = true;
+            h.Enemy.transform.position = rung.position + new Vector3(10, -1, 10);
             Kit.Stand(h, rung.position.x, rung.position.z, rung.position + new Vector3(0, 0, 1));
             Assert.True(rung.GetComponent<Outline>().enabled);
+            Assert.True(h.Enemy.IsChasing);
         }
 
         [Fact]
@@ -372,7 +375,7 @@ namespace Game.Tests
             House h = House.Load(h =>
             {
                 Kit.Hud(h);
-                idol = Kit.Items(h, ("Ganpati Murti", GlobalConstants.RECIPE_ITEM.Ganesh, At(0, 2)))[0];
+                idol = Kit.Items(h, ("Ganpati Murti", GlobalConstants.RECIPE_ITEM.Ganesh, Kit.At(0, 2)))[0];
                 (idolOnAltar, fire) = (Scene.Object("Ganpati In Mandir"), Scene.Object("Mandir Fire"));
                 zone = Scene.Box("Protection Zone", new Vector3(20, 1, 5), new Vector3(4, 3, 4), trigger: true).gameObject;
                 zone.AddComponent<ProtectionZone>();
@@ -382,10 +385,10 @@ namespace Game.Tests
             });
             Assert.False(fire.activeSelf);
 
-            Kit.Stand(h, 0, 1, At(0, 2));
+            Kit.Stand(h, 0, 1, Kit.At(0, 2));
             Kit.E();
             h.UI.UIPanelDeactivate();
-            Kit.Stand(h, 10, 5, At(10, 8));
+            Kit.Stand(h, 10, 5, Kit.At(10, 8));
             Kit.E();
             Assert.True(idolOnAltar.activeSelf);
             Assert.True(fire.activeSelf);
@@ -396,7 +399,7 @@ namespace Game.Tests
             h.Enemy.KamlaChaseSwitch();
             EngineHost.Run(0.5f);
             Assert.True(h.Enemy.IsChasing);
-            Kit.Stand(h, 20, 5, At(20, 8));
+            Kit.Stand(h, 20, 5, Kit.At(20, 8));
             EngineHost.Run(0.5f);
             Assert.True(h.Player.IsInMandir);
             Assert.False(h.Enemy.IsChasing);

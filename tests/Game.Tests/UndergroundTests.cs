@@ -6,8 +6,6 @@ namespace Game.Tests
 {
     public class UndergroundTests : GameTest
     {
-        private static Vector3 At(float x, float z) => new Vector3(x, 1.6f, z);
-
         [Fact]
         public void CaveStairsTakeThePlayerUpAndTheHouseDoorBackDown()
         {
@@ -17,7 +15,7 @@ namespace Game.Tests
                 prompt = Kit.Hud(h);
                 CaveStairsScript Stairs(string name, float x, Vector3 to)
                 {
-                    BoxCollider door = Scene.Box(name, At(x, 5), new Vector3(1, 1, 1));
+                    BoxCollider door = Scene.Box(name, Kit.At(x, 5), new Vector3(1, 1, 1));
                     door.gameObject.AddComponent<Outline>();
                     Transform point = Scene.Object(name + " Exit").transform;
                     point.position = to;
@@ -32,12 +30,12 @@ namespace Game.Tests
             });
 
             // From the house the cellar door is locked from below.
-            Kit.Stand(h, 0, 3, At(0, 5));
+            Kit.Stand(h, 0, 3, Kit.At(0, 5));
             Kit.E();
             Assert.Equal("Locked from below", prompt.text);
 
             // The cave stairs bring the player up to the cellar door and unlock it; it then takes them back down.
-            Kit.Stand(h, 30, 3, At(30, 5));
+            Kit.Stand(h, 30, 3, Kit.At(30, 5));
             Kit.E();
             EngineHost.Run(0.5f);
             Assert.Equal(new Vector3(0, 1, 3), h.Player.transform.position);
@@ -63,7 +61,7 @@ namespace Game.Tests
                 Kit.Hud(h);
                 c.RockIcon = Scene.Make<Image>("Rock Icon").gameObject;
                 c.RockIcon.SetActive(false);
-                BoxCollider rock = Scene.Box("Rock", At(0, 2), new Vector3(0.3f, 0.3f, 0.3f));
+                BoxCollider rock = Scene.Box("Rock", Kit.At(0, 2), new Vector3(0.3f, 0.3f, 0.3f));
                 rock.gameObject.AddComponent<Outline>();
                 rock.gameObject.AddComponent<Rock>().With(("rockIconCanvas", c.RockIcon));
                 c.Bell = Scene.Make<Animation>("Distant Bell").gameObject;
@@ -93,13 +91,13 @@ namespace Game.Tests
             Assert.False(h.Enemy.gameObject.activeSelf);
 
             // At the window without a stone there is only a hint; with the rock, E throws it and rings the bell outside.
-            Kit.Stand(h, 10, 5, At(10, 8));
+            Kit.Stand(h, 10, 5, Kit.At(10, 8));
             Kit.E();
             Assert.False(c.Window.IsStoneThrown);
-            Kit.Stand(h, 0, 1, At(0, 2));
+            Kit.Stand(h, 0, 1, Kit.At(0, 2));
             Kit.E();
             Assert.True(c.RockIcon.activeSelf);
-            Kit.Stand(h, 10, 5, At(10, 8));
+            Kit.Stand(h, 10, 5, Kit.At(10, 8));
             Kit.E();
             Assert.True(c.Window.IsStoneThrown);
             Assert.False(c.RockIcon.activeSelf);
@@ -107,9 +105,9 @@ namespace Game.Tests
             Assert.True(c.Runner.activeSelf);
 
             // Through the metal door and past her spot, the way is clear: she and the bell are gone and the ghost waits in the cave.
-            Kit.Stand(h, 20, 5, At(20, 8));
+            Kit.Stand(h, 20, 5, Kit.At(20, 8));
             Kit.E();
-            Kit.Stand(h, 20, 12, At(20, 20));
+            Kit.Stand(h, 20, 12, Kit.At(20, 20));
             Assert.False(c.Humming.activeSelf);
             Assert.False(c.Bell.activeSelf);
             Assert.True(h.Enemy.gameObject.activeSelf);
@@ -121,9 +119,9 @@ namespace Game.Tests
         {
             Cellar c = Load();
             House h = c.House;
-            Kit.Stand(h, 20, 5, At(20, 8));
+            Kit.Stand(h, 20, 5, Kit.At(20, 8));
             Kit.E();
-            Kit.Stand(h, 20, 12, At(20, 20));
+            Kit.Stand(h, 20, 12, Kit.At(20, 20));
             EngineHost.Run(1.2f);
             Assert.Equal(2, h.Player.Lives);
         }
