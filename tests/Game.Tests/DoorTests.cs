@@ -79,6 +79,7 @@ namespace Game.Tests
             EngineHost.Run(4f);
             Assert.True(Quaternion.Angle(hinge.transform.localRotation, Quaternion.Euler(0, -90, 0)) < 5);
         }
+
         [Fact]
         public void PadlockUmbrellaAndMetalDoors()
         {
@@ -149,6 +150,7 @@ namespace Game.Tests
             Assert.False(locker.activeSelf);
             Assert.False(metalKey.activeSelf);
         }
+
         [Fact]
         public void BookReleasesTheCabinetKeyAndTheGlassShelfTheGangaJal()
         {
@@ -212,6 +214,7 @@ namespace Game.Tests
             Assert.Equal(h.Player.ItemContainer, gangajal.transform.parent);
             Assert.True(h.UI.IsPanelOn);
         }
+
         [Fact]
         public void CreepyDoorsKnockAndPeekAndTheSmashDoorBursts()
         {
