@@ -110,5 +110,100 @@ namespace Game.Tests
             Assert.Equal(20, peek.ChancePercentage);
             Assert.Equal(20, crawl.ChancePercentage);
         }
+
+        [Fact]
+        public void CryingEventStartsFromItsTriggerOrTheDoorAndPlaysItsSounds()
+        {
+            var events = new List<(CryingKamlaManager manager, AudioSource voice, GameObject colliders, GameObject faint)>();
+            House house = House.Load(h =>
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    var manager = Scene.Make<CryingKamlaManager>("Crying Event " + i, null, new Vector3(-20 * i, 0, 20));
+                    var voice = Scene.Make<AudioSource>("Voice", manager.transform);
+                    var colliders = Scene.Object("Colliders");
+                    Trigger<ColliderForCryingEvent>("Crying Trigger", new Vector3(-20 * i, 1, 20)).With(("cryingKamlaMan", manager))
+                        .transform.SetParent(colliders.transform);
+                    var faint = Scene.Object("Faint Crying");
+                    faint.SetActive(false);
+                    var kamla = Scene.Object("Crying Kamla");
+                    kamla.AddComponent<Animator>();
+                    manager.With(("collidersParent", colliders), ("faintCryingSource", faint), ("kamla", kamla)).Wire();
+                    events.Add((manager, voice, colliders, faint));
+                }
+            });
+            EngineHost.Run(0.5f);
+            Assert.All(events, e => Assert.False(e.voice.isPlaying));
+
+            Go(house, 0, 20);
+            events[1].manager.OpenDoor();
+            EngineHost.Step();
+            Assert.True(events[0].voice.isPlaying);
+            Assert.False(events[0].colliders.activeSelf);
+            Assert.False(events[1].voice.isPlaying);
+            EngineHost.Run(1.1f);
+            Assert.True(events[1].voice.isPlaying);
+            Assert.False(events[1].colliders.activeSelf);
+
+            EngineHost.Run(10f);
+            Assert.All(events, e => Assert.True(e.faint.activeSelf));
+            Assert.All(events, e => Assert.False(e.manager.gameObject.activeSelf));
+        }
+
+        [Fact]
+        public void FallingPropsCallTheGhost()
+        {
+            RigidbodyFall glass = null, statue = null;
+            BoxCollider glassBody = null;
+            House house = House.Load(h =>
+            {
+                h.Enemy.With(("enemySpawnPos", Scene.Make<Transform>("Kamla Spawn", null, new Vector3(60, 0, 60))));
+                glass = Prop("Copper Glass", new Vector3(0, 0.25f, 20), out glassBody);
+                Scene.Box("Glass Zone", new Vector3(0, 1, 20), new Vector3(4, 4, 4), trigger: true).transform.SetParent(glass.transform);
+                glass.With(("GoToPoint", Scene.Make<Transform>("Glass Point", null, new Vector3(0, 0, 25)))).Wire();
+
+                statue = Prop("Statue", new Vector3(-20, 0.25f, 30), out _);
+                var outside = Trigger<ExternalCollider>("Statue Zone", new Vector3(-20, 1, 0)).With(("rbFall", statue));
+                statue.With(("isExternalTrigger", true), ("externalCollider", outside), ("turret", statue.gameObject),
+                    ("triggerDistance", 200f)).Wire();
+            });
+            EngineHost.Run(0.5f);
+            house.Enemy.gameObject.SetActive(true);
+            Vector3 glassStart = glass.transform.position;
+
+            Go(house, 0, 18);
+            Assert.Equal(glassStart, glass.transform.position);
+            Go(house, 0, 10);
+            EngineHost.Run(0.5f);
+            Assert.True(glass.transform.position.z > glassStart.z + 0.5f);
+            Assert.True(glass.GetComponent<AudioSource>().isPlaying);
+            Assert.True(house.Enemy.IsInGoTo);
+            Assert.Equal(25f, house.Enemy.GoToLocation.position.z, 1);
+            Assert.Equal(1, PlayerPrefs.GetInt("Copper Glass"));
+            EngineHost.Run(2.5f);
+            Assert.False(glassBody.enabled);
+            Assert.True(glass.GetComponent<Rigidbody>().isKinematic);
+
+            Reload();
+            Assert.Equal(20, glass.ChancePercentage);
+            Assert.Equal(100, statue.ChancePercentage);
+            EngineHost.Run(0.5f);
+            house.Enemy.gameObject.SetActive(true);
+            Vector3 statueStart = statue.transform.position;
+            Go(house, -20, 0);
+            EngineHost.Run(0.5f);
+            Assert.True(statue.transform.position.z > statueStart.z + 0.5f);
+            Assert.True(statue.GetComponent<AudioSource>().isPlaying);
+            Assert.True(house.Enemy.IsInGoTo);
+            Assert.Equal(30f, house.Enemy.GoToLocation.position.z, 1);
+        }
+
+        private static RigidbodyFall Prop(string name, Vector3 position, out BoxCollider body)
+        {
+            body = Scene.Box(name, position, new Vector3(0.5f, 0.5f, 0.5f));
+            body.gameObject.AddComponent<Rigidbody>();
+            body.gameObject.AddComponent<AudioSource>().clip = new AudioClip("Fall", 1f);
+            return body.gameObject.AddComponent<RigidbodyFall>().With(("fallCollider", body));
+        }
     }
 }
