@@ -205,5 +205,130 @@ namespace Game.Tests
             body.gameObject.AddComponent<AudioSource>().clip = new AudioClip("Fall", 1f);
             return body.gameObject.AddComponent<RigidbodyFall>().With(("fallCollider", body));
         }
+
+        [Fact]
+        public void BulbBlastsWhenApproachedAndBulbsFlicker()
+        {
+            GameObject body = null, glow = null;
+            Light flickering = null;
+            BulbBlast bulb = null;
+            House house = House.Load(h =>
+            {
+                bulb = Bulb<BulbBlast>("Bulb", new Vector3(0, 3, 20), out body, out glow);
+                bulb.With(("minTime", 0.5f), ("maxTime", 0.5f), ("bulbBurst", new AudioClip("Burst", 1f)));
+                Bulb<BulbFlicker>("Flickering Bulb", new Vector3(-20, 3, -20), out _, out GameObject light).With(("minTime", 0.5f), ("maxTime", 0.5f));
+                flickering = light.GetComponent<Light>();
+            });
+            EngineHost.Run(0.3f);
+            Assert.True(flickering.enabled);
+            EngineHost.Run(0.3f);
+            Assert.False(flickering.enabled);
+            EngineHost.Run(0.5f);
+            Assert.True(flickering.enabled);
+
+            Go(house, 0, 18);
+            Assert.False(body.activeSelf);
+            Assert.False(glow.activeSelf);
+            Assert.True(bulb.GetComponent<AudioSource>().isPlaying);
+            Assert.False(bulb.GetComponent<AudioSource>().loop);
+            Assert.Equal(1, PlayerPrefs.GetInt("Bulb"));
+        }
+
+        private static T Bulb<T>(string name, Vector3 position, out GameObject body, out GameObject light) where T : MonoBehaviour
+        {
+            T bulb = Scene.Make<T>(name, null, position);
+            bulb.gameObject.AddComponent<AudioSource>();
+            var renderer = Scene.Make<MeshRenderer>("Bulb Body", bulb.transform, position);
+            renderer.materials = new[] { new Material() };
+            body = renderer.gameObject;
+            light = Scene.Make<Light>("Point Light", bulb.transform, position).gameObject;
+            return bulb.With(("bulbBody", body), ("bulbPointLight", light));
+        }
+
+        [Fact]
+        public void InteractablesPlayForTheirTime()
+        {
+            var triggers = new List<(InteractablesTrigger trigger, GameObject sound)>();
+            VideoPlayer tv = null;
+            House house = House.Load(h =>
+            {
+                foreach (InteractablesTrigger.TypeOfInteraction type in new[] { InteractablesTrigger.TypeOfInteraction.Animator,
+                    InteractablesTrigger.TypeOfInteraction.OnlySound, InteractablesTrigger.TypeOfInteraction.TV })
+                {
+                    var trigger = Trigger<InteractablesTrigger>(type + " Scare", new Vector3(0, 1, 20));
+                    trigger.interactionType = type;
+                    trigger.gameObject.AddComponent<Animator>();
+                    var sound = Scene.Object(type + " Sound");
+                    tv = Scene.Make<VideoPlayer>("TV");
+                    triggers.Add((trigger.With(("soundSource", sound), ("player", tv)), sound));
+                }
+            });
+            tv.enabled = false;
+            EngineHost.Run(0.5f);
+            Animator animator = triggers[0].trigger.GetComponent<Animator>();
+            Assert.False(animator.enabled);
+
+            Go(house, 0, 20);
+            Assert.True(animator.enabled);
+            Assert.True(tv.enabled);
+            Assert.All(triggers, t => Assert.True(t.sound.activeSelf));
+
+            EngineHost.Run(6f);
+            Assert.False(animator.enabled);
+            Assert.False(tv.enabled);
+            Assert.All(triggers, t => Assert.False(t.sound.activeSelf));
+            Assert.All(triggers, t => Assert.Equal(1, PlayerPrefs.GetInt(t.trigger.name)));
+        }
+
+        [Fact]
+        public void ScarecrowTurnsThaliIsThrownAndDelayedSoundPlays()
+        {
+            AudioSource scarecrow = null, outer = null, haveli = null;
+            Rigidbody thali = null;
+            Text subtitle = null;
+            House house = House.Load(h =>
+            {
+                scarecrow = Trigger<Scarecrow>("Scarecrow", new Vector3(0, 1, 20))
+                    .With(("dotProdPoint", Scene.Make<Transform>("Scarecrow Face", null, new Vector3(0, 1, 40)).gameObject))
+                    .gameObject.AddComponent<AudioSource>();
+                scarecrow.clip = new AudioClip("Creak", 1f);
+                scarecrow.playOnAwake = false;
+                scarecrow.gameObject.AddComponent<Animation>().clip = new AnimationClip("Turn", 1f);
+
+                thali = Scene.Make<Rigidbody>("Thali", null, new Vector3(-20, 1, -20));
+                thali.gameObject.AddComponent<ThaliThropw>().value = new Vector3(0, 0, 5);
+
+                subtitle = Scene.Make<Text>("Subtitle");
+                EngineHost.Set(h.UI, "subtitleObject", subtitle.gameObject);
+                foreach (bool inHaveli in new[] { false, true })
+                {
+                    var source = Scene.Make<AudioSource>(inHaveli ? "Haveli Voice" : "Outer Voice");
+                    source.clip = new AudioClip("Voice", 2f);
+                    source.playOnAwake = false;
+                    source.gameObject.AddComponent<SoundPlayDelay>().With(("isHaveli", inHaveli), ("isSubtitled", !inHaveli));
+                    if (inHaveli) haveli = source; else outer = source;
+                }
+            });
+            EngineHost.Run(2.5f);
+            Assert.False(outer.isPlaying);
+            Assert.Equal(new Vector3(-20, 1, -20), thali.transform.position);
+
+            EngineHost.Tap(KeyCode.Space);
+            EngineHost.Run(1f);
+            Assert.True(outer.isPlaying);
+            Assert.True(subtitle.gameObject.activeSelf);
+            Assert.Equal(LanguageManager.GeneralData.OuterAreaSubtitle, subtitle.text);
+            Assert.True(thali.transform.position.z > -19f);
+            EngineHost.Tap(KeyCode.LeftAlt);
+            EngineHost.Step();
+            Assert.Equal(new Vector3(-20, 1, -20), thali.transform.position);
+
+            Go(house, 0, 20);
+            EngineHost.Run(2.5f);
+            Assert.False(scarecrow.isPlaying);
+            EngineHost.Run(1f);
+            Assert.True(scarecrow.isPlaying);
+            Assert.False(haveli.isPlaying);
+        }
     }
 }
