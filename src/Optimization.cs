@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 public class Optimization : MonoBehaviour
@@ -31,7 +32,7 @@ public class Optimization : MonoBehaviour
     {
         foreach (var batch in propBatches)
         {
-            foreach(var item in batch)
+            foreach(var item in batch.Cast<Transform>().ToArray())
             {
                 var items = item as Transform;
                 if(items.tag == "AvoidDisable")
