@@ -540,6 +540,34 @@ namespace UnityEngine
             if (dt <= 0) return;
             MoveBodies(dt);
             UpdateContacts();
+            ParticleCollisions();
+        }
+
+        /// <summary>How far a system's particles fly (Unity's default start speed 5 times start lifetime 5).</summary>
+        internal const float ParticleReach = 25f;
+
+        /// <summary>
+        /// The particles of a playing system fly along its forward; the first collider in their way is hit:
+        /// OnParticleCollision goes to the system's scripts with the object hit, and to the hit object's
+        /// scripts with the system's object, as Unity sends it.
+        /// </summary>
+        private static void ParticleCollisions()
+        {
+            var hits = new List<(GameObject system, GameObject hit)>();
+            foreach (GameObject go in Engine.AllObjects)
+            {
+                if (!go.activeInHierarchy) continue;
+                ParticleSystem ps = go.GetComponent<ParticleSystem>();
+                if (ps == null || !ps.isPlaying) continue;
+                if (Physics.Raycast(new Ray(go.transform.position, go.transform.forward), out RaycastHit hit, ParticleReach, ~0)
+                    && !IsUnder(hit.collider.transform, go.transform))
+                    hits.Add((go, hit.collider.gameObject));
+            }
+            foreach ((GameObject system, GameObject hit) in hits)
+            {
+                Engine.SendMessage(system, "OnParticleCollision", hit);
+                Engine.SendMessage(hit, "OnParticleCollision", system);
+            }
         }
 
         private static void MoveBodies(float dt)
