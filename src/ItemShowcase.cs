@@ -45,9 +45,9 @@ public class ItemShowcase : MonoBehaviour
     void Update()
     {
 
-        // The Background keys step through the objects and the Object keys step through the
+        // The Object keys step through the objects and the Background keys step through the
         // backgrounds; both wrap around at either end.
-        if (Input.GetKeyDown(BackgroundNext))
+        if (Input.GetKeyDown(ObjectNext))
         {
             showcaseObjects[objectIndex].gameObject.SetActive(false);
             objectIndex++;
@@ -56,7 +56,7 @@ public class ItemShowcase : MonoBehaviour
                 objectIndex = 0;
             }
         }
-        else if (Input.GetKeyDown(BackgroundPrev))
+        else if (Input.GetKeyDown(ObjectPrev))
         {
             showcaseObjects[objectIndex].gameObject.SetActive(false);
             objectIndex--;
@@ -66,7 +66,7 @@ public class ItemShowcase : MonoBehaviour
             }
         }
 
-        if (Input.GetKeyDown(ObjectNext))
+        if (Input.GetKeyDown(BackgroundNext))
         {
             Backgrounds[bgIndex].gameObject.SetActive(false);
             bgIndex++;
@@ -75,7 +75,7 @@ public class ItemShowcase : MonoBehaviour
                 bgIndex = 0;
             }
         }
-        else if (Input.GetKeyDown(ObjectPrev))
+        else if (Input.GetKeyDown(BackgroundPrev))
         {
             Backgrounds[bgIndex].gameObject.SetActive(false);
             bgIndex--;
