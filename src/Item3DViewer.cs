@@ -23,8 +23,7 @@ public class Item3DViewer : MonoBehaviour, IDragHandler
 
     public void OnDrag(PointerEventData eventData)
     {
-      // The whole rotation is replaced by this frame's drag delta, so rotation does not add up
-      // across frames.
-      itemSpawned.transform.eulerAngles = new Vector3( -eventData.delta.y, -eventData.delta.x);
+      // Each frame's drag delta is added to the rotation, so dragging keeps turning it.
+      itemSpawned.transform.eulerAngles += new Vector3( -eventData.delta.y, -eventData.delta.x);
     }
 }
