@@ -10,12 +10,21 @@ namespace Game.Tests
     public class EffectTests : GameTest
     {
         [Fact]
-        public void SpaceTogglesRainAndSprayPutsOutFire()
+        public void RainToggleSprayOnFireAndItemSparkle()
         {
             BaseRainScript rain = null;
-            ParticleSystem spray = null, flames = null;
+            ParticleSystem spray = null, flames = null, sparkle = null;
+            ItemManager items = null;
+            ItemPicker ghee = null;
             House.Load(h =>
             {
+                items = Scene.Make<ItemManager>("Item Manager").Wire();
+                ghee = Scene.Box("Ghee", new Vector3(-40, 0.25f, 0), new Vector3(0.5f, 0.5f, 0.5f)).gameObject.AddComponent<ItemPicker>();
+                ghee.gameObject.AddComponent<Outline>();
+                ghee.gameObject.AddComponent<Rigidbody>();
+                ghee.Wire();
+                sparkle = Scene.Make<ParticleSystem>("Sparkle", ghee.transform, new Vector3(-40, 0, 0));
+                sparkle.gameObject.AddComponent<ParticlesForInteractables>().With(("itemPicker", ghee));
                 rain = Scene.Make<BaseRainScript>("Rain");
                 Scene.Make<DemoScriptStartRainOnSpaceBar>("Rain Demo").RainScript = rain;
                 spray = Scene.Make<ParticleSystem>("Water Spray", null, new Vector3(-30, 1, -30));
@@ -39,6 +48,13 @@ namespace Game.Tests
             spray.gameObject.SetActive(true);
             EngineHost.Step();
             Assert.False(flames.isPlaying);
+
+            sparkle.Stop();
+            EngineHost.Step();
+            Assert.True(sparkle.isPlaying);
+            items.SetEquipped(true);
+            EngineHost.Step();
+            Assert.False(sparkle.isPlaying);
         }
 
         private static float Dissolve(Renderer renderer) => (float)typeof(Material)
