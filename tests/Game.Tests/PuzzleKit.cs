@@ -11,9 +11,8 @@ namespace Game.Tests
     public static class Kit
     {
         /// <summary>
-        /// The prompt line and the crosshair of the HUD, a look ray five units long (the mask's value is the
-        /// length), and the ghost's spawn point by its waypoints, far from the puzzles; the player has all
-        /// three lives (with fewer, the ghost stays away after a respawn).
+        /// The prompt line and the crosshair of the HUD, and the ghost's spawn point by its waypoints, far from
+        /// the puzzles; the player has all three lives (with fewer, the ghost stays away after a respawn).
         /// </summary>
         public static Text Hud(House h)
         {
@@ -23,7 +22,6 @@ namespace Game.Tests
             h.Player.With(("Lives", 3));
             Text prompt = Scene.Make<Text>("Prompt");
             h.UI.With(("text", prompt.gameObject), ("crosshairObject", Scene.Make<Animator>("Crosshair").gameObject));
-            h.Ray.With(("layerMask", 5));
             return prompt;
         }
 
