@@ -439,7 +439,7 @@ namespace UnityEngine
         }
 
         internal static bool IsSerialized(FieldInfo f) =>
-            !f.IsStatic && !f.IsInitOnly && !f.IsNotSerialized && (f.IsPublic || f.IsDefined(typeof(SerializeField), true));
+            !f.IsStatic && !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute)) && (f.IsPublic || f.IsDefined(typeof(SerializeField), true));
 
         private static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
         {
