@@ -393,8 +393,7 @@ namespace UnityEngine
     /// <summary>
     /// The physics step, once a frame before the scripts' Update: Rigidbodies move and land, then contacts are
     /// compared with the last step's to send OnTrigger/OnCollision Enter, Stay and Exit.
-    /// Trigger messages go to any overlapping pair where one side is a trigger (Unity's further rule, that one side
-    /// must be a Rigidbody or CharacterController, applies only when TriggersNeedBody is set). As in Unity, a pair
+    /// Trigger messages go to any overlapping pair where one side is a trigger. As in Unity, a pair
     /// whose collider is disabled, deactivated or destroyed while they touch is dropped without an Exit.
     /// </summary>
     internal static class PhysicsWorld
@@ -404,12 +403,6 @@ namespace UnityEngine
         internal const float GroundFriction = 6f;
         internal static readonly Vector3 Gravity = new Vector3(0, -9.81f, 0);
         internal static readonly int[] AxisOrder = { 1, 0, 2 };
-
-        /// <summary>Unity's rule: a trigger pair needs a Rigidbody or CharacterController on one side.</summary>
-        internal static bool TriggersNeedBody = false;
-
-        /// <summary>Not Unity's behaviour: also send Exit (to the side still active) when a side leaves the world.</summary>
-        internal static bool ExitOnRemoval = false;
 
         /// <summary>The pairs touching after the last step, and whether each touched as a trigger pair.</summary>
         private static readonly Dictionary<Pair, bool> contacts = new Dictionary<Pair, bool>();
@@ -659,7 +652,6 @@ namespace UnityEngine
             return !(child.body != null && !ReferenceEquals(child.body, parent.body));
         }
 
-        private static bool HasBody(Entry e) => e.body != null || e.collider is CharacterController;
 
         private static void UpdateContacts()
         {
@@ -677,7 +669,6 @@ namespace UnityEngine
                     bool trigger = !a.solid || !b.solid;
                     if (trigger)
                     {
-                        if (TriggersNeedBody && !HasBody(a) && !HasBody(b)) continue;
                         if (!a.box.Overlaps(b.box, 0f)) continue;
                     }
                     else
@@ -699,7 +690,7 @@ namespace UnityEngine
             {
                 if (now.TryGetValue(old.Key, out bool kind) && kind == old.Value) continue;
                 if (now.ContainsKey(old.Key)) continue; // a collider turned trigger (or back): a new contact
-                if ((!InWorld(old.Key.a) || !InWorld(old.Key.b)) && !ExitOnRemoval) continue;
+                if (!InWorld(old.Key.a) || !InWorld(old.Key.b)) continue;
                 exits.Add((old.Key.a, old.Key.b, old.Value));
             }
 
