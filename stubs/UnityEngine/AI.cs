@@ -124,13 +124,6 @@ namespace UnityEngine.AI
         }
 
         /// <summary>Puts the agent at a position at once, without a path.</summary>
-        internal bool Warp(Vector3 newPosition)
-        {
-            transform.position = newPosition;
-            ResetPath();
-            return true;
-        }
-
         // A disabled agent (or one on an inactive object) leaves the navmesh and loses its path; when it is
         // enabled again it starts from where its transform is, with no path.
         internal override void EngineEnable() => ResetPath();

@@ -105,9 +105,7 @@ namespace UnityEngine
         // the values here. A parameter never set reads as its default.
         internal bool GetBool(string name) => KeyedValues<string, bool>.Of(ref bools, this).GetValueOrDefault(name);
         internal float GetFloat(string name) => KeyedValues<string, float>.Of(ref floats, this).GetValueOrDefault(name);
-        internal int GetInteger(string name) => KeyedValues<string, int>.Of(ref integers, this).GetValueOrDefault(name);
         internal bool GetTrigger(string name) => KeyedValues<string, bool>.Of(ref triggers, this).GetValueOrDefault(name);
-        internal void ResetTrigger(string name) => KeyedValues<string, bool>.Of(ref triggers, this).Remove(name);
     }
 
     /// <summary>
@@ -206,31 +204,21 @@ namespace UnityEngine.Video
     }
 
     /// <summary>
-    /// Plays its clip for the clip's length in unscaled time while active and enabled, then raises
-    /// loopPointReached and stops (or starts over when looping). Plays on awake by default, as in Unity;
-    /// switched off, it stops.
+    /// Plays its clip for the clip's length in unscaled time while active and enabled, then stops. Plays on
+    /// awake by default, as in Unity; switched off, it stops.
     /// </summary>
     public class VideoPlayer : Behaviour
     {
         [SerializeField] private VideoClip m_VideoClip;
         [SerializeField] private bool m_PlayOnAwake = true;
-        [SerializeField] private bool m_Looping;
         private bool woken;
 
-        /// <summary>Raised when the clip reaches its end (Unity's VideoPlayer.loopPointReached).</summary>
-        internal event Action<VideoPlayer> loopPointReached;
 
         internal bool isPlaying { get; private set; }
         internal bool isPrepared { get; private set; }
 
         /// <summary>Seconds into the clip.</summary>
         internal double time { get; private set; }
-
-        internal bool isLooping
-        {
-            get => m_Looping;
-            set => m_Looping = value;
-        }
 
         internal bool playOnAwake
         {
@@ -288,22 +276,8 @@ namespace UnityEngine.Video
             }
             time += Time.unscaledDeltaTime;
             if (time < m_VideoClip.length) return;
-            if (m_Looping) time = m_VideoClip.length > 0 ? time % m_VideoClip.length : 0;
-            else
-            {
-                isPlaying = false;
-                time = 0;
-            }
-            Action<VideoPlayer> handler = loopPointReached;
-            if (handler == null) return;
-            try
-            {
-                handler(this);
-            }
-            catch (Exception e)
-            {
-                Engine.LogException(e);
-            }
+            isPlaying = false;
+            time = 0;
         }
     }
 }

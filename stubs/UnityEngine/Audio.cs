@@ -92,9 +92,6 @@ namespace UnityEngine
         public bool isPlaying => ActiveAndEnabled && !paused && (mainPlaying || oneShots.Length > 0);
 
         /// <summary>What is sounding now: the main clip first (while it plays), then the one-shots.</summary>
-        internal AudioClip[] playingClips =>
-            (mainPlaying ? new[] { clipValue } : new AudioClip[0]).Concat(oneShots.Select(v => v.Clip)).ToArray();
-
         /// <summary>Seconds into the main clip.</summary>
         internal float time => mainPosition;
 

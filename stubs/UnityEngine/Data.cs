@@ -271,8 +271,6 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value) => Set(key, value);
         public static void SetFloat(string key, float value) => Set(key, value);
-        internal static void SetString(string key, string value) => Set(key, value ?? "");
-
         public static void DeleteAll()
         {
             Load();
@@ -480,8 +478,6 @@ namespace UnityEngine
 
         // An index outside the list is clamped to it.
         public static void SetQualityLevel(int index) => level = Math.Max(0, Math.Min(index, names.Length - 1));
-
-        internal static int GetQualityLevel() => level;
 
         internal static void Reset()
         {

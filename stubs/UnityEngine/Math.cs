@@ -94,13 +94,6 @@ namespace UnityEngine
         internal static Vector3 Cross(Vector3 a, Vector3 b) =>
             new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
 
-        internal static Vector3 ClampMagnitude(Vector3 v, float maxLength)
-        {
-            float sq = v.sqrMagnitude;
-            if (sq <= maxLength * maxLength) return v;
-            return v * (maxLength / (float)Math.Sqrt(sq));
-        }
-
         internal static Vector3 Min(Vector3 a, Vector3 b) => new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z));
         internal static Vector3 Max(Vector3 a, Vector3 b) => new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z));
 
@@ -366,8 +359,6 @@ namespace UnityEngine
         internal static float Min(float a, float b) => a < b ? a : b;
         internal static float Max(float a, float b) => a > b ? a : b;
 
-        internal static bool Approximately(float a, float b) =>
-            Math.Abs(b - a) < Math.Max(1e-6f * Math.Max(Math.Abs(a), Math.Abs(b)), Epsilon * 8);
     }
 
     public struct Color
@@ -452,8 +443,6 @@ namespace UnityEngine
             float t = generator.Next() / (float)(int.MaxValue - 1);
             return minInclusive + (maxInclusive - minInclusive) * Mathf.Clamp01(t);
         }
-
-        internal static void InitState(int seed) => generator = new System.Random(seed);
 
         internal static void Reset() => generator = new System.Random();
     }

@@ -241,8 +241,6 @@ namespace UnityEngine
             return Array.IndexOf(layerNames, layerName);
         }
 
-        internal static string LayerToName(int layer) => layer >= 0 && layer < layerNames.Length ? layerNames[layer] : "";
-
         /// <summary>The mask of the named layers; unknown names are left out.</summary>
         public static int GetMask(params string[] layerNames)
         {

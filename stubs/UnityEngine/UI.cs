@@ -434,42 +434,9 @@ namespace UnityEngine.EventSystems
 
 namespace UnityEngine.Events
 {
-    /// <summary>An event with one argument that listeners can be added to.</summary>
+    /// <summary>An event with one argument (the scripts only derive from it).</summary>
     public abstract class UnityEvent<T0>
     {
-        private Action<T0>[] listeners = new Action<T0>[0];
-
-        internal void AddListener(Action<T0> call)
-        {
-            var more = new Action<T0>[listeners.Length + 1];
-            listeners.CopyTo(more, 0);
-            more[listeners.Length] = call;
-            listeners = more;
-        }
-
-        internal void RemoveListener(Action<T0> call)
-        {
-            listeners = Array.FindAll(listeners, l => l != call);
-        }
-
-        internal void RemoveAllListeners()
-        {
-            listeners = new Action<T0>[0];
-        }
-
-        /// <summary>Calls every listener in the order added; one that throws is logged and the rest still run.</summary>
-        internal void Invoke(T0 arg0)
-        {
-            foreach (Action<T0> call in listeners)
-                try
-                {
-                    call(arg0);
-                }
-                catch (Exception e)
-                {
-                    Engine.LogException(e);
-                }
-        }
     }
 }
 
