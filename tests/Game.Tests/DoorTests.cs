@@ -17,6 +17,8 @@ namespace Game.Tests
             DoorLocked bedroom = null;
             GameObject hinge = null, keyIcon = null, cryColliders = null;
             IntroEventDoor intro = null;
+            global::Door backDoor = null, sideDoor = null;
+            GameObject backPrompt = null;
             House h = House.Load(h =>
             {
                 prompt = Kit.Hud(h);
@@ -40,6 +42,17 @@ namespace Game.Tests
                     ("kamla", Scene.Make<Animator>("Crying Kamla Model").gameObject)).Wire();
                 crying.gameObject.AddComponent<AudioSource>();
                 intro = Door<IntroEventDoor>("Intro Door", 20).With(("cryKamlaManager", crying)).Wire();
+
+                global::Door Plain(string name, float x)
+                {
+                    global::Door plain = Door<global::Door>(name, x).Wire();
+                    plain.gameObject.AddComponent<Animator>();
+                    return plain;
+                }
+                backDoor = Plain("Back Door", 30);
+                backPrompt = Scene.Object("Back Door Prompt");
+                backDoor.With(("pressEImage", backPrompt));
+                sideDoor = Plain("Side Door", 50);
             });
 
             // The plain door swings open on E, and shut on the next E.
@@ -73,11 +86,30 @@ namespace Game.Tests
             Kit.E();
             Assert.Equal("Locked from behind", prompt.text);
 
+            // The back door opens on E; the next E waits for the end of the opening, then closes it.
+            Animator back = backDoor.GetComponent<Animator>();
+            Kit.Stand(h, 30, 4.5f, Kit.At(30, 6));
+            Assert.True(backPrompt.activeSelf);
+            Kit.E();
+            Assert.True(Hud.Trigger(back, "OpenDoor"));
+            Kit.E();
+            Assert.False(Hud.Trigger(back, "CloseDoor"));
+            backDoor.OpenDoorState();
+            Kit.E();
+            Assert.True(Hud.Trigger(back, "CloseDoor"));
+
             // The ghost walking into the plain door opens it on its own.
             Kit.Stand(h, 40, 0, Kit.At(40, 6));
             h.Enemy.transform.position = new Vector3(0, 0, 6);
             EngineHost.Run(4f);
             Assert.True(Quaternion.Angle(hinge.transform.localRotation, Quaternion.Euler(0, -90, 0)) < 5);
+            // The side door too, after a moment.
+            h.Enemy.transform.position = new Vector3(50, 0, 6);
+            EngineHost.Run(1f);
+            Assert.True(h.Enemy.isDoorOpeningTrigger);
+            Assert.False(Hud.Trigger(sideDoor.GetComponent<Animator>(), "OpenDoor"));
+            EngineHost.Run(1f);
+            Assert.True(Hud.Trigger(sideDoor.GetComponent<Animator>(), "OpenDoor"));
         }
 
         [Fact]
