@@ -183,13 +183,19 @@ namespace Game.Tests
                     ("triggerCollider", pump.GetComponents<BoxCollider>()[1]), ("waterbucketInHand", bucketInHand), ("waterBucketPosition", spout),
                     ("waterObjectInsidePot", Scene.Make<ParticleSystem>("Water In Bucket").gameObject)).Wire();
 
-                flames = new[] { Scene.Make<ParticleSystem>("Flames"), Scene.Make<ParticleSystem>("Embers") };
+                ParticleSystem flame = Scene.Make<ParticleSystem>("Flames", null, Kit.At(0, 20));
+                flames = new[] { flame, Scene.Make<ParticleSystem>("Embers", flame.transform) };
                 fire = flames[0].gameObject;
                 fire.AddComponent<AudioSource>();
                 fireBox = Station<FireBox>("Fire Box", 20).With(("handpumpRef", pump), ("fireParticles", fire), ("fireParticlesList", flames),
                     ("bucketInHand", bucketInHand)).Wire().gameObject;
+                fire.AddComponent<FireParticleSystemDistance>().With(("fireboxref", fireBox.GetComponent<FireBox>()));
             });
             foreach (ParticleSystem flame in flames) flame.emissionRate = 40;
+
+            // From afar the fire burns low, and is back in full as the player comes near.
+            Kit.Stand(h, 0, -10, Kit.At(0, 20));
+            Assert.All(flames, f => Assert.Equal(40f / 7, f.emissionRate, 3));
 
             void Fill()
             {
@@ -215,8 +221,11 @@ namespace Game.Tests
             Kit.Stand(h, 0, 1, Kit.At(2, 2));
             Kit.E();
             Fill();
-            Assert.All(flames, f => Assert.Equal(20f, f.emissionRate));
+            Assert.All(flames, f => Assert.Equal(20f, f.emissionRate, 3));
             Assert.False(pump.hasFilledWater);
+            // Once halved, the fire keeps its rate at any distance.
+            Kit.Stand(h, 0, -10, Kit.At(0, 20));
+            Assert.All(flames, f => Assert.Equal(20f, f.emissionRate, 3));
 
             // A second fill and throw puts the fire out.
             Fill();
