@@ -117,9 +117,13 @@ namespace Game.Tests
         public void SmudgeStickHeldAtTheHiddenSpotBringsUpTheKalashPot()
         {
             GameObject pot = null, prompt = null, stickInHand = null;
+            FootstepKey key = null;
             House h = House.Load(h =>
             {
                 Kit.Hud(h);
+                BoxCollider keyBox = Scene.Box("Footstep Key", Kit.At(-4, 3), new Vector3(0.3f, 0.3f, 0.3f), tag: GlobalConstants.TAG_FOOTSTEPKEY);
+                keyBox.gameObject.AddComponent<Outline>();
+                key = keyBox.gameObject.AddComponent<FootstepKey>();
                 ItemPicker stick = Kit.Items(h, ("Smudge Stick", GlobalConstants.RECIPE_ITEM.Smudge, new Vector3(0, 1.6f, 2)))[0];
                 stickInHand = Kit.Hands.Find("Smudge Stick").gameObject;
                 stickInHand.AddComponent<Animator>();
@@ -149,6 +153,12 @@ namespace Game.Tests
             Assert.True(Vector3.Distance(pot.transform.position, new Vector3(8, 0, 7.8f)) < 0.1f);
             Assert.False(stickInHand.activeSelf);
             Assert.False(prompt.activeSelf);
+
+            // The key is outlined while looked at, and taken on E.
+            Kit.Stand(h, -4, 1, Kit.At(-4, 3));
+            Assert.True(key.GetComponent<Outline>().enabled);
+            Kit.E();
+            Assert.True(key == null);
         }
 
         [Fact]
