@@ -339,6 +339,49 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LeverSlidesTheWallWithoutTheKey()
+        {
+            AudioSource wall = null;
+            GameObject placedKey = null, wallKey = null, pressE = null;
+            Text prompt = null;
+            House h = House.Load(h =>
+            {
+                prompt = Kit.Hud(h);
+                wall = Scene.Make<AudioSource>("Sliding Wall");
+                wall.clip = new AudioClip("Wall Slide", 3f);
+                wall.gameObject.AddComponent<Animation>();
+                (placedKey, wallKey, pressE) = (Scene.Object("Placed Wall Key"), Scene.Object("Wall Key"), Scene.Object("Lever Prompt"));
+                GameObject keyInHand = Scene.Object("Wall Key In Hand");
+                foreach (GameObject o in new[] { placedKey, pressE, keyInHand }) o.SetActive(false);
+                var slot = Scene.Box("Wall Key Slot", new Vector3(10, 1, 5), new Vector3(3, 3, 3), trigger: true).gameObject.AddComponent<ItemDetectForWallSlide>()
+                    .With(("keyObject", keyInHand), ("slidingWall", wall.gameObject)).Wire();
+                BoxCollider lever = Scene.Box("Lever", Kit.At(0, 3), new Vector3(0.3f, 0.5f, 0.3f));
+                BoxCollider reach = lever.gameObject.AddComponent<BoxCollider>();
+                (reach.isTrigger, reach.size) = (true, new Vector3(5, 5, 5));
+                lever.gameObject.AddComponent<Outline>();
+                lever.gameObject.AddComponent<Animation>();
+                lever.gameObject.AddComponent<Lever>().With(("itemDetector", slot), ("pressE", pressE), ("keyObject", wallKey),
+                    ("slideItemPlaced", placedKey), ("slidingWall", wall.gameObject)).Wire();
+            });
+
+            Kit.Stand(h, 0, 1, Kit.At(0, 3));
+            Assert.True(pressE.activeSelf);
+            Kit.E();
+            Assert.True(wall.isPlaying);
+            Assert.True(placedKey.activeSelf);
+            Assert.True(wallKey == null);
+            Assert.False(pressE.activeSelf);
+            string saved = File.ReadAllText(SaveFile);
+            Assert.Contains("\"isUndergroundUnlocked\": true", saved);
+            Assert.Contains("\"IsNightmareModeUnlocked\": true", saved);
+
+            // The key's slot asks for nothing more.
+            Kit.Stand(h, 10, 5, Kit.At(10, 8));
+            Kit.E();
+            Assert.NotEqual("Something can be placed here", prompt.text);
+        }
+
+        [Fact]
         public void BellRingsAndCallsTheGhostThenReArmsElsewhereOnceLeft()
         {
             Transform bells = null;
