@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -379,6 +380,37 @@ namespace Game.Tests
             Kit.Stand(h, 10, 5, Kit.At(10, 8));
             Kit.E();
             Assert.NotEqual("Something can be placed here", prompt.text);
+        }
+
+        [Fact]
+        public void AnObstacleFallsOnceAsItemsArePlacedAndFadesOnTheGround()
+        {
+            House h = GhostTests.Haunted(new Vector3(0, 0, 30), h =>
+            {
+                FlowTests.Flow(h, new List<GameObject>());
+                GameObject prefabs = Scene.Object("Prefabs");
+                prefabs.SetActive(false);
+                BoxCollider cart = Scene.Box("Broken Cart", new Vector3(5, 3, 5), new Vector3(1, 1, 1));
+                cart.transform.SetParent(prefabs.transform);
+                cart.gameObject.AddComponent<Rigidbody>();
+                cart.gameObject.AddComponent<MeshRenderer>().sharedMaterial = new Material();
+                cart.gameObject.AddComponent<ItemFadeOut>();
+                UnityEngine.Object.FindObjectOfType<ObstacleSpawner>().With(("obstaclePrefabs", new List<GameObject> { cart.gameObject }));
+            });
+
+            // Two items left, then one: the cart falls in the yard, once.
+            ItemManager.Instance.countItems = 2;
+            EngineHost.Run(0.1f);
+            ItemManager.Instance.countItems = 1;
+            EngineHost.Run(0.1f);
+            ItemFadeOut fallen = Assert.Single(UnityEngine.Object.FindObjectsOfType<ItemFadeOut>());
+            Assert.Equal(1f, fallen.GetComponent<Renderer>().material.color.a);
+
+            // On the ground it fades, then is gone.
+            EngineHost.Run(1.5f);
+            Assert.InRange(fallen.GetComponent<Renderer>().material.color.a, 0.05f, 0.95f);
+            EngineHost.Run(2f);
+            Assert.False(fallen.gameObject.activeSelf);
         }
 
         [Fact]
