@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -117,9 +118,13 @@ namespace Game.Tests
         public void SmudgeStickHeldAtTheHiddenSpotBringsUpTheKalashPot()
         {
             GameObject pot = null, prompt = null, stickInHand = null;
+            FootstepKey key = null;
             House h = House.Load(h =>
             {
                 Kit.Hud(h);
+                BoxCollider keyBox = Scene.Box("Footstep Key", Kit.At(-4, 3), new Vector3(0.3f, 0.3f, 0.3f), tag: GlobalConstants.TAG_FOOTSTEPKEY);
+                keyBox.gameObject.AddComponent<Outline>();
+                key = keyBox.gameObject.AddComponent<FootstepKey>();
                 ItemPicker stick = Kit.Items(h, ("Smudge Stick", GlobalConstants.RECIPE_ITEM.Smudge, new Vector3(0, 1.6f, 2)))[0];
                 stickInHand = Kit.Hands.Find("Smudge Stick").gameObject;
                 stickInHand.AddComponent<Animator>();
@@ -149,6 +154,12 @@ namespace Game.Tests
             Assert.True(Vector3.Distance(pot.transform.position, new Vector3(8, 0, 7.8f)) < 0.1f);
             Assert.False(stickInHand.activeSelf);
             Assert.False(prompt.activeSelf);
+
+            // The key is outlined while looked at, and taken on E.
+            Kit.Stand(h, -4, 1, Kit.At(-4, 3));
+            Assert.True(key.GetComponent<Outline>().enabled);
+            Kit.E();
+            Assert.True(key == null);
         }
 
         [Fact]
@@ -183,13 +194,19 @@ namespace Game.Tests
                     ("triggerCollider", pump.GetComponents<BoxCollider>()[1]), ("waterbucketInHand", bucketInHand), ("waterBucketPosition", spout),
                     ("waterObjectInsidePot", Scene.Make<ParticleSystem>("Water In Bucket").gameObject)).Wire();
 
-                flames = new[] { Scene.Make<ParticleSystem>("Flames"), Scene.Make<ParticleSystem>("Embers") };
+                ParticleSystem flame = Scene.Make<ParticleSystem>("Flames", null, Kit.At(0, 20));
+                flames = new[] { flame, Scene.Make<ParticleSystem>("Embers", flame.transform) };
                 fire = flames[0].gameObject;
                 fire.AddComponent<AudioSource>();
                 fireBox = Station<FireBox>("Fire Box", 20).With(("handpumpRef", pump), ("fireParticles", fire), ("fireParticlesList", flames),
                     ("bucketInHand", bucketInHand)).Wire().gameObject;
+                fire.AddComponent<FireParticleSystemDistance>().With(("fireboxref", fireBox.GetComponent<FireBox>()));
             });
             foreach (ParticleSystem flame in flames) flame.emissionRate = 40;
+
+            // From afar the fire burns low, and is back in full as the player comes near.
+            Kit.Stand(h, 0, -10, Kit.At(0, 20));
+            Assert.All(flames, f => Assert.Equal(40f / 7, f.emissionRate, 3));
 
             void Fill()
             {
@@ -215,8 +232,11 @@ namespace Game.Tests
             Kit.Stand(h, 0, 1, Kit.At(2, 2));
             Kit.E();
             Fill();
-            Assert.All(flames, f => Assert.Equal(20f, f.emissionRate));
+            Assert.All(flames, f => Assert.Equal(20f, f.emissionRate, 3));
             Assert.False(pump.hasFilledWater);
+            // Once halved, the fire keeps its rate at any distance.
+            Kit.Stand(h, 0, -10, Kit.At(0, 20));
+            Assert.All(flames, f => Assert.Equal(20f, f.emissionRate, 3));
 
             // A second fill and throw puts the fire out.
             Fill();
@@ -317,6 +337,80 @@ namespace Game.Tests
             string saved = File.ReadAllText(SaveFile);
             Assert.Contains("\"isUndergroundUnlocked\": true", saved);
             Assert.Contains("\"IsNightmareModeUnlocked\": true", saved);
+        }
+
+        [Fact]
+        public void LeverSlidesTheWallWithoutTheKey()
+        {
+            AudioSource wall = null;
+            GameObject placedKey = null, wallKey = null, pressE = null;
+            Text prompt = null;
+            House h = House.Load(h =>
+            {
+                prompt = Kit.Hud(h);
+                wall = Scene.Make<AudioSource>("Sliding Wall");
+                wall.clip = new AudioClip("Wall Slide", 3f);
+                wall.gameObject.AddComponent<Animation>();
+                (placedKey, wallKey, pressE) = (Scene.Object("Placed Wall Key"), Scene.Object("Wall Key"), Scene.Object("Lever Prompt"));
+                GameObject keyInHand = Scene.Object("Wall Key In Hand");
+                foreach (GameObject o in new[] { placedKey, pressE, keyInHand }) o.SetActive(false);
+                var slot = Scene.Box("Wall Key Slot", new Vector3(10, 1, 5), new Vector3(3, 3, 3), trigger: true).gameObject.AddComponent<ItemDetectForWallSlide>()
+                    .With(("keyObject", keyInHand), ("slidingWall", wall.gameObject)).Wire();
+                BoxCollider lever = Scene.Box("Lever", Kit.At(0, 3), new Vector3(0.3f, 0.5f, 0.3f));
+                BoxCollider reach = lever.gameObject.AddComponent<BoxCollider>();
+                (reach.isTrigger, reach.size) = (true, new Vector3(5, 5, 5));
+                lever.gameObject.AddComponent<Outline>();
+                lever.gameObject.AddComponent<Animation>();
+                lever.gameObject.AddComponent<Lever>().With(("itemDetector", slot), ("pressE", pressE), ("keyObject", wallKey),
+                    ("slideItemPlaced", placedKey), ("slidingWall", wall.gameObject)).Wire();
+            });
+
+            Kit.Stand(h, 0, 1, Kit.At(0, 3));
+            Assert.True(pressE.activeSelf);
+            Kit.E();
+            Assert.True(wall.isPlaying);
+            Assert.True(placedKey.activeSelf);
+            Assert.True(wallKey == null);
+            Assert.False(pressE.activeSelf);
+            string saved = File.ReadAllText(SaveFile);
+            Assert.Contains("\"isUndergroundUnlocked\": true", saved);
+            Assert.Contains("\"IsNightmareModeUnlocked\": true", saved);
+
+            // The key's slot asks for nothing more.
+            Kit.Stand(h, 10, 5, Kit.At(10, 8));
+            Kit.E();
+            Assert.NotEqual("Something can be placed here", prompt.text);
+        }
+
+        [Fact]
+        public void AnObstacleFallsOnceAsItemsArePlacedAndFadesOnTheGround()
+        {
+            House h = GhostTests.Haunted(new Vector3(0, 0, 30), h =>
+            {
+                FlowTests.Flow(h, new List<GameObject>());
+                GameObject prefabs = Scene.Object("Prefabs");
+                prefabs.SetActive(false);
+                BoxCollider cart = Scene.Box("Broken Cart", new Vector3(5, 3, 5), new Vector3(1, 1, 1));
+                cart.transform.SetParent(prefabs.transform);
+                cart.gameObject.AddComponent<Rigidbody>();
+                cart.gameObject.AddComponent<MeshRenderer>().sharedMaterial = new Material();
+                cart.gameObject.AddComponent<ItemFadeOut>();
+                UnityEngine.Object.FindObjectOfType<ObstacleSpawner>().With(("obstaclePrefabs", new List<GameObject> { cart.gameObject }));
+            });
+
+            // Two items left, then one: the cart falls in the yard, once.
+            ItemManager.Instance.countItems = 2;
+            EngineHost.Run(0.1f);
+            ItemManager.Instance.countItems = 1;
+            EngineHost.Run(0.1f);
+            ItemFadeOut fallen = Assert.Single(UnityEngine.Object.FindObjectsOfType<ItemFadeOut>());
+            Assert.Equal(1f, fallen.GetComponent<Renderer>().material.color.a);
+
+            // On the ground it fades, then is gone.
+            EngineHost.Run(1.5f);
+            Assert.InRange(fallen.GetComponent<Renderer>().material.color.a, 0.05f, 0.95f);
+            EngineHost.Run(2f);
+            Assert.False(fallen.gameObject.activeSelf);
         }
 
         [Fact]
