@@ -79,8 +79,6 @@ namespace UnityEngine
         private KeyedValues<int, float> weights;
 
         public void SetBlendShapeWeight(int index, float value) => KeyedValues<int, float>.Of(ref weights, this)[index] = value;
-
-        internal float GetBlendShapeWeight(int index) => KeyedValues<int, float>.Of(ref weights, this).GetValueOrDefault(index);
     }
 
     /// <summary>Keeps its points and widths.</summary>
@@ -116,8 +114,6 @@ namespace UnityEngine
             startWidth = start;
             endWidth = end;
         }
-
-        internal Vector3 GetPosition(int index) => positions[index];
     }
 
     /// <summary>Keeps its shader properties by name. color is the "_Color" property (white until set).</summary>
@@ -149,12 +145,6 @@ namespace UnityEngine
         public Vector4 GetVector(string name) => KeyedValues<string, Vector4>.Of(ref vectors, this).GetValueOrDefault(name);
 
         internal float GetFloat(string name) => KeyedValues<string, float>.Of(ref floats, this).GetValueOrDefault(name);
-        internal Color GetColor(string name) => KeyedValues<string, Color>.Of(ref colors, this).GetValueOrDefault(name);
-
-        internal bool HasProperty(string name) =>
-            KeyedValues<string, float>.Of(ref floats, this).ContainsKey(name) ||
-            KeyedValues<string, Color>.Of(ref colors, this).ContainsKey(name) ||
-            KeyedValues<string, Vector4>.Of(ref vectors, this).ContainsKey(name);
 
         /// <summary>A copy with its own properties (Unity's new Material(source)).</summary>
         internal Material Copy()
