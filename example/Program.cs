@@ -6,6 +6,7 @@ using System.Linq;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Audio;
+using UnityEngine.Events;
 using UnityEngine.InputSystem;
 using UnityEngine.Rendering;
 using UnityEngine.Rendering.Universal;
@@ -28,7 +29,7 @@ namespace Example
         public const string LoaderScene = "Loader";
         public const string Website = "https://example.com/haveli";
 
-        // What the scene's onClick / onValueChanged would call, by the control's object name.
+        // The controls by object name, what the scene's onClick would call, and how slide / choose set a value.
         private static readonly Dictionary<string, Selectable> controls = new Dictionary<string, Selectable>();
         private static readonly Dictionary<string, Action> clicks = new Dictionary<string, Action>();
         private static readonly Dictionary<string, Action<float>> changes = new Dictionary<string, Action<float>>();
@@ -133,6 +134,7 @@ namespace Example
 
         private static void Loader()
         {
+            Obj("Backdoor").AddComponent<Backdoor>();
             Obj("Loader").AddComponent<FirstTimeLoaderDetect>();
             var input = Obj("Player Input Manager").AddComponent<PlayerInputManager>();
             Set(input, "playerControls", InputActionAsset.FromJson(File.ReadAllText(Data("Input", "PlayerControls.inputactions"))));
@@ -206,9 +208,9 @@ namespace Example
             Button("Resolution Down", options, () => settings.SetResolution(false)).text = "<";
             Button("Resolution Up", options, () => settings.SetResolution(true)).text = ">";
             Set(settings, "FullScreen", Label("Fullscreen Label", options));
-            Toggle("Fullscreen", options, settings.SetFullscreen).isOn = true;
+            Toggle("Fullscreen", options, true, settings.SetFullscreen);
             Set(settings, "vSync", Label("VSync Label", options));
-            Set(settings, "vsyncToggle", Toggle("VSync", options, settings.SetVSync));
+            Set(settings, "vsyncToggle", Toggle("VSync", options, true, settings.SetVSync));
             Set(settings, "Brightness", Label("Brightness Label", options));
             Set(settings, "BrightnessVolume", Profile());
             Set(settings, "BrightnessSlider", Slider("Brightness", options, 0f, 3f, 1.5f, settings.BrightnessAdjust));
@@ -319,25 +321,24 @@ namespace Example
             return Label(name + " Label", Control<Button>(name, parent).gameObject);
         }
 
-        private static Toggle Toggle(string name, GameObject parent, Action<bool> onValueChanged)
+        // The value that the scene file holds is set before the listener is added: loading raises no event.
+        private static Toggle Toggle(string name, GameObject parent, bool isOn, UnityAction<bool> onValueChanged)
         {
             Toggle toggle = Control<Toggle>(name, parent);
-            clicks[name] = () => onValueChanged(toggle.isOn = !toggle.isOn);
+            toggle.isOn = isOn;
+            toggle.onValueChanged.AddListener(onValueChanged);
+            clicks[name] = () => toggle.isOn = !toggle.isOn;
             return toggle;
         }
 
-        private static Slider Slider(string name, GameObject parent, float min, float max, float value, Action<float> onValueChanged)
+        private static Slider Slider(string name, GameObject parent, float min, float max, float value, UnityAction<float> onValueChanged)
         {
             Slider slider = Control<Slider>(name, parent);
             Set(slider, "m_MinValue", min);
             Set(slider, "m_MaxValue", max);
             slider.value = value;
-            changes[name] = v =>
-            {
-                float old = slider.value;
-                slider.value = v;
-                if (slider.value != old) onValueChanged(slider.value);
-            };
+            slider.onValueChanged.AddListener(onValueChanged);
+            changes[name] = v => slider.value = v;
             return slider;
         }
 
@@ -345,12 +346,8 @@ namespace Example
         {
             TMP_Dropdown dropdown = Control<TMP_Dropdown>(name, parent);
             dropdown.options = options.Select(o => new TMP_Dropdown.OptionData { text = o }).ToList();
-            changes[name] = v =>
-            {
-                int old = dropdown.value;
-                dropdown.value = (int)v;
-                if (dropdown.value != old) onValueChanged();
-            };
+            dropdown.onValueChanged.AddListener(_ => onValueChanged());
+            changes[name] = v => dropdown.value = (int)v;
             return dropdown;
         }
     }

@@ -404,7 +404,6 @@ public class GraphicsSettings : MonoBehaviour
 
             volumeSlider.value = playerData.Volume;
             vsyncToggle.isOn = playerData.VSyncState != 0;
-            SetVSync(vsyncToggle.isOn);
 
             // Converts linear slider volume to decibels, so 0.5 gives about -6 dB and 1 gives 0
             // dB. A value of 0 gives -infinity.

@@ -279,6 +279,8 @@ namespace UnityEngine
 
         internal static void Step(float dt)
         {
+            // Once the application has quit, the player runs no more frames.
+            if (Application.QuitCalled) return;
             SynchronizationContext.SetSynchronizationContext(context);
             Time.frameCount++;
             Time.unscaledDeltaTime = dt;
@@ -289,6 +291,8 @@ namespace UnityEngine
             Input.BeginFrame();
             foreach (MonoBehaviour mb in Scripts().Where(m => !m.started))
             {
+                // An earlier Start may have switched this one's object off: it starts once it is on again.
+                if (!Live(mb)) continue;
                 mb.started = true;
                 Message(mb, "Start");
             }

@@ -92,16 +92,20 @@ namespace UnityEngine
 
         internal static void AddMouseDelta(Vector2 delta) => pendingDelta = new Vector2(pendingDelta.x + delta.x, pendingDelta.y + delta.y);
 
+        /// <summary>Takes the keys in the order they came; the actions see each change, as the Input System's events.</summary>
         internal static void BeginFrame()
         {
             down.Clear();
-            foreach ((KeyCode key, bool press) in queue)
-                if (press && held.Add(key)) down.Add(key);
-                else if (!press) held.Remove(key);
-            queue.Clear();
             MouseDeltaThisFrame = pendingDelta;
             pendingDelta = Vector2.zero;
             mousePosition = new Vector3(mousePosition.x + MouseDeltaThisFrame.x, mousePosition.y + MouseDeltaThisFrame.y, 0);
+            foreach ((KeyCode key, bool press) in queue)
+            {
+                if (press && held.Add(key)) down.Add(key);
+                else if (!press) held.Remove(key);
+                InputAction.Dispatch();
+            }
+            queue.Clear();
             InputAction.Dispatch();
         }
 

@@ -141,8 +141,9 @@ namespace UnityEngine
         public void SetColor(string name, Color value) => KeyedValues<string, Color>.Of(ref colors, this)[name] = value;
         public void SetVector(string name, Vector4 value) => KeyedValues<string, Vector4>.Of(ref vectors, this)[name] = value;
 
-        /// <summary>The vector set for the name; zero when none was set.</summary>
-        public Vector4 GetVector(string name) => KeyedValues<string, Vector4>.Of(ref vectors, this).GetValueOrDefault(name);
+        /// <summary>The vector set for the name; a float set for it as (value, 0, 0, 0); zero when none was set.</summary>
+        public Vector4 GetVector(string name) => KeyedValues<string, Vector4>.Of(ref vectors, this).TryGetValue(name, out Vector4 v) ? v
+            : new Vector4(GetFloat(name), 0, 0, 0);
 
         internal float GetFloat(string name) => KeyedValues<string, float>.Of(ref floats, this).GetValueOrDefault(name);
 

@@ -2,11 +2,13 @@
 // UnityEngine.Events.UnityEvent and the UnityEngine.UIElements components the scripts name): plain behaviour for
 // running the game's scripts without the engine. Nothing is drawn: each element keeps its values (under the
 // names Unity serializes them by, so that the host can set them as a scene file does); a slider keeps its value
-// in its range; the event system's selection calls OnSelect and OnDeselect. Value-change events and button
-// clicks are not here: the host calls the method that the scene would wire to them. Written from the scripts'
-// calls and Unity's documented behaviour.
+// in its range; a slider, toggle or dropdown raises onValueChanged when its value changes; the event system's
+// selection calls OnSelect and OnDeselect. Button clicks are not here: the host calls the method that the scene
+// would wire to them. Written from the scripts' calls and Unity's documented behaviour.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using UnityEngine.Events;
 
 namespace UnityEngine
 {
@@ -112,12 +114,23 @@ namespace UnityEngine.UI
 
     public class Toggle : Selectable
     {
+        public class ToggleEvent : UnityEvent<bool>
+        {
+        }
+
         [SerializeField] private bool m_IsOn;
+
+        public ToggleEvent onValueChanged { get; } = new ToggleEvent();
 
         public bool isOn
         {
             get => m_IsOn;
-            set => m_IsOn = value;
+            set
+            {
+                if (m_IsOn == value) return;
+                m_IsOn = value;
+                onValueChanged.Invoke(value);
+            }
         }
     }
 
@@ -128,9 +141,15 @@ namespace UnityEngine.UI
     /// <summary>A value kept within minValue..maxValue (0..1 by default).</summary>
     public class Slider : Selectable
     {
+        public class SliderEvent : UnityEvent<float>
+        {
+        }
+
         [SerializeField] private float m_MinValue;
         [SerializeField] private float m_MaxValue = 1f;
         [SerializeField] private float m_Value;
+
+        public SliderEvent onValueChanged { get; } = new SliderEvent();
 
         /// <summary>The lower end (Unity's Slider.minValue); a new end brings the value into range.</summary>
         internal float minValue
@@ -162,7 +181,9 @@ namespace UnityEngine.UI
                 // The ends may be given either way round, as in Unity.
                 float low = Math.Min(m_MinValue, m_MaxValue);
                 float high = Math.Max(m_MinValue, m_MaxValue);
+                float old = m_Value;
                 m_Value = Math.Clamp(value, low, high);
+                if (m_Value != old) onValueChanged.Invoke(m_Value);
             }
         }
     }
@@ -259,8 +280,14 @@ namespace TMPro
     /// <summary>A dropdown: its options and the index of the chosen one, kept within the options.</summary>
     public class TMP_Dropdown : Selectable
     {
+        public class DropdownEvent : UnityEvent<int>
+        {
+        }
+
         [SerializeField] private List<OptionData> m_Options = new List<OptionData>();
         [SerializeField] private int m_Value;
+
+        public DropdownEvent onValueChanged { get; } = new DropdownEvent();
 
         public List<OptionData> options
         {
@@ -276,6 +303,7 @@ namespace TMPro
             {
                 if (value == m_Value || m_Options.Count == 0) return;
                 m_Value = Math.Clamp(value, 0, m_Options.Count - 1);
+                onValueChanged.Invoke(m_Value);
             }
         }
 
@@ -434,9 +462,19 @@ namespace UnityEngine.EventSystems
 
 namespace UnityEngine.Events
 {
-    /// <summary>An event with one argument (the scripts only derive from it).</summary>
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    /// <summary>An event with one argument: Invoke calls the listeners added, in the order they were added.</summary>
     public abstract class UnityEvent<T0>
     {
+        private readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
+
+        public void AddListener(UnityAction<T0> call) => listeners.Add(call);
+
+        public void Invoke(T0 arg0)
+        {
+            foreach (UnityAction<T0> listener in listeners.ToList()) listener(arg0);
+        }
     }
 }
 

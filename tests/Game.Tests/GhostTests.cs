@@ -46,6 +46,27 @@ namespace Game.Tests
             .Invoke(owner.GetComponent<Animator>(), new object[] { name });
 
         [Fact]
+        public void GhostHiddenAtALaterLifesStartComesBackWithHerFaceAndHair()
+        {
+            Animator hair = null;
+            House house = Haunted(new Vector3(0, 0, 30), h =>
+            {
+                h.Player.Lives = 2;
+                hair = Scene.Make<Animator>("Hair", h.Enemy.transform);
+                hair.gameObject.AddComponent<KamlaDynamicHair>().With(("idleSpeed", 0.5f));
+                Scene.Make<KamlaFaceEmotions>("Face", h.Enemy.transform).With(("idleFaceValues", new[] { 40f })).Wire();
+            });
+            Assert.False(house.Enemy.gameObject.activeSelf);
+            var log = new System.IO.StringWriter();
+            System.Console.SetOut(log);
+            house.Enemy.gameObject.SetActive(true);
+            EngineHost.Run(0.2f);
+            System.Console.SetOut(new System.IO.StreamWriter(System.Console.OpenStandardOutput()) { AutoFlush = true });
+            Assert.True(!log.ToString().Contains("Exception"), log.ToString());
+            Assert.Equal(0.5f, hair.speed);
+        }
+
+        [Fact]
         public void PatrolsChasesSearchesGoesToANoiseAndKills()
         {
             BoxCollider wall = null;

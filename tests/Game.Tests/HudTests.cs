@@ -99,6 +99,14 @@ namespace Game.Tests
             Assert.False(AudioListener.pause);
             Assert.Equal(CursorLockMode.Locked, Cursor.lockState);
 
+            // Escape on two frames in a row: open, then closed again.
+            EngineHost.Tap(KeyCode.Escape);
+            EngineHost.Step();
+            Assert.True(hud.PauseCanvas.activeSelf);
+            EngineHost.Tap(KeyCode.Escape);
+            EngineHost.Step();
+            Assert.False(hud.PauseCanvas.activeSelf);
+
             EngineHost.Tap(KeyCode.Escape);
             EngineHost.Step();
             hud.Pause.MenuLoader();

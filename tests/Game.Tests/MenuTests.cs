@@ -19,12 +19,14 @@ namespace Game.Tests
 
         private static readonly LanguageData English = Language("English");
 
-        /// <summary>A launch past the first-time scene: the loader routes to the menu.</summary>
+        /// <summary>A launch past the first-time scene, behind the expiry check: the menu loads.</summary>
         private static void Launch()
         {
             PlayerPrefs.SetFloat("BrightnessPreference", 1.5f);
             Program.AddScenes();
-            SceneManager.LoadScene(0);
+            // The input manager that the loader scene keeps for the whole game.
+            Scene.Load("Input", () => Scene.Make<PlayerInputManager>("Input Manager").With(("playerControls", Scene.Controls())));
+            SceneManager.LoadScene(GlobalConstants.MENU);
             EngineHost.Run(1f);
             Assert.Equal("Menu", SceneManager.GetActiveScene().name);
         }
@@ -153,13 +155,15 @@ namespace Game.Tests
             Assert.Equal(2, Program.Get<TMP_Dropdown>("Difficulty Dropdown").value);
             Assert.Equal(2, JsonSaveSystem.CurrentSettings.DifficultyIndex);
 
-            // A brightness change left without saving is discarded.
-            Do("click Language Start", "click Options", "slide Brightness 0.5", "click Settings Back");
+            // A brightness and volume change left without saving is discarded.
+            Do("click Language Start", "click Options", "slide Brightness 0.5", "slide Volume 0.2", "click Settings Back");
             Assert.True(Shown("Save Question"));
             Do("click Save No");
             Assert.Equal(2f, Exposure());
             Assert.Equal(2f, Program.Get<Slider>("Brightness").value);
             Assert.Equal(2f, JsonSaveSystem.CurrentSettings.Exposure);
+            Assert.Equal(0.5f, Program.Get<Slider>("Volume").value);
+            Assert.Equal(0.5f, JsonSaveSystem.CurrentSettings.Volume);
 
             Do("click Options", "click Reset", "click Reset Yes");
             EngineHost.Step();

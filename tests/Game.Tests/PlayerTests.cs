@@ -42,6 +42,24 @@ namespace Game.Tests
         }
     
         [Fact]
+        public void SavedMouseSensitivityTurnsTheCameraFromTheLevelStart()
+        {
+            JsonSaveSystem.LoadFromJson();
+            JsonSaveSystem.CurrentSettings.MouseSensitivity = 6f;
+            JsonSaveSystem.SaveToJson();
+            House house = House.Load(h =>
+            {
+                // The pause menu's settings, their sensitivity slider wired as the scene wires it.
+                var settings = Scene.Make<GraphicsSettings>("Settings").With(("pauseMenu", Hud.Build(h).Pause)).Wire();
+                settings.MouseSlider.With(("m_MinValue", 0.1f), ("m_MaxValue", 10f)).onValueChanged.AddListener(settings.MouseAdjust);
+            });
+            float yaw = house.Player.transform.eulerAngles.y;
+            EngineHost.MouseDelta(new Vector2(10, 0));
+            EngineHost.Step();
+            Assert.Equal(yaw + 60f, house.Player.transform.eulerAngles.y, 1);
+        }
+
+        [Fact]
         public void InputSurvivesTheNextSceneLoad()
         {
             InputActionAsset controls = Scene.Controls();

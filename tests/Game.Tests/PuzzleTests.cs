@@ -301,6 +301,7 @@ namespace Game.Tests
             Assert.All(wall, b => Assert.True(b.transform.position.x != Array.IndexOf(wall, b) || b.transform.position.y != 0.5f));
             EngineHost.Run(4f);
             Assert.False(obstacle.activeSelf);
+            Assert.All(wall, b => Assert.False(b.gameObject.activeSelf));
         }
 
         [Fact]
