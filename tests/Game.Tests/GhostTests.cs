@@ -57,11 +57,13 @@ namespace Game.Tests
                 Scene.Make<KamlaFaceEmotions>("Face", h.Enemy.transform).With(("idleFaceValues", new[] { 40f })).Wire();
             });
             Assert.False(house.Enemy.gameObject.activeSelf);
+            // The engine logs what a script throws.
+            System.IO.TextWriter console = System.Console.Out;
             var log = new System.IO.StringWriter();
             System.Console.SetOut(log);
             house.Enemy.gameObject.SetActive(true);
             EngineHost.Run(0.2f);
-            System.Console.SetOut(new System.IO.StreamWriter(System.Console.OpenStandardOutput()) { AutoFlush = true });
+            System.Console.SetOut(console);
             Assert.True(!log.ToString().Contains("Exception"), log.ToString());
             Assert.Equal(0.5f, hair.speed);
         }
