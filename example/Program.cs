@@ -142,6 +142,7 @@ namespace Example
 
         private static void FirstTime()
         {
+            Obj("Save System").AddComponent<JsonSaveSystem>();
             var setup = Obj("First Time Setup").AddComponent<FirstTimeSetup>();
             GameObject canvas = Obj("Brightness Canvas");
             Label("Brightness Title", canvas, "Adjust the brightness");

@@ -15,6 +15,7 @@ public class FirstTimeSetup : MonoBehaviour
     void Start()
     {
         menuman = MenuManager.Instance;
+        exposure = BrightnessSlider.value;
     }
 
     /// <summary>
@@ -33,8 +34,9 @@ public class FirstTimeSetup : MonoBehaviour
 
     public void SaveSettings()
     {
-        // Saves the last applied exposure, which stays 0 if the slider was never moved.
         PlayerPrefs.SetFloat("BrightnessPreference", exposure);
+        JsonSaveSystem.CurrentSettings.Exposure = exposure;
+        JsonSaveSystem.SaveToJson();
     }
 
     public void LoadSettings()

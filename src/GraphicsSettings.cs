@@ -82,7 +82,6 @@ public class GraphicsSettings : MonoBehaviour
 
     public void LoadLanguageSettings()
     {
-        fontChanger();
         Brightness.text = LanguageManager.GeneralData.Brightness;
         Resolution.text = LanguageManager.GeneralData.Resolution;
         Quality.text = LanguageManager.GeneralData.Quality;
@@ -103,6 +102,7 @@ public class GraphicsSettings : MonoBehaviour
             reset.text = LanguageManager.GeneralData.Reset;
             resetConfirmation.text = LanguageManager.GeneralData.ResetConfirm;
         }
+        fontChanger();
     }
 
     /// <summary>
@@ -204,6 +204,7 @@ public class GraphicsSettings : MonoBehaviour
         QualitySettings.vSyncCount = isOn ? 1 : 0;
 
         JsonSaveSystem.CurrentSettings.VSyncState = isOn ? 1 : 0;
+        settingsModified = true;
     }
 
     /// <summary>
@@ -342,6 +343,8 @@ public class GraphicsSettings : MonoBehaviour
         qualityText.text = qualityLevel;
 
         JsonSaveSystem.CurrentSettings.QualityIndex = qualityIndex;
+        JsonSaveSystem.CurrentSettings.TextureIndex = textureIndex;
+        JsonSaveSystem.CurrentSettings.AAIndex = aaIndex;
         JsonSaveSystem.SaveToJson();
 
         if (liveSystem != null)
@@ -530,12 +533,18 @@ public class GraphicsSettings : MonoBehaviour
     }
 
     /// <summary>
-    /// Only the fields that applyNewSettings copies are restored. CurrentSettings itself is not
-    /// replaced from the snapshot.
+    /// Only the fields that applyNewSettings copies are restored, and saved again, since the
+    /// setters may already have saved the changed indices. CurrentSettings itself is not replaced
+    /// from the snapshot.
     /// </summary>
     private void RestoreSettings()
     {
+        JsonSaveSystem.CurrentSettings.QualityIndex = originalSettings.QualityIndex;
+        JsonSaveSystem.CurrentSettings.TextureIndex = originalSettings.TextureIndex;
+        JsonSaveSystem.CurrentSettings.AAIndex = originalSettings.AAIndex;
+        JsonSaveSystem.CurrentSettings.ScreenModeIndex = originalSettings.ScreenModeIndex;
         applyNewSettings(originalSettings);
+        JsonSaveSystem.SaveToJson();
         settingsModified = false;
     }
 

@@ -48,8 +48,8 @@ public class JsonSaveSystem : MonoBehaviour
 
     public static void ResetJsonData()
     {
-        // Language survives the reset; every other field returns to fileStatus defaults once the
-        // file is deleted.
+        // A language in memory survives the reset; every other field returns to fileStatus defaults
+        // once the file is deleted.
         string languageName = CurrentSettings.selectedLanguage;
 
         string name = "PlayerDataConfig.json"; // name of the json file
@@ -59,7 +59,8 @@ public class JsonSaveSystem : MonoBehaviour
             fileStatus(Path.Combine(jsonFilePath, name));
         }
 
-        CurrentSettings.selectedLanguage = languageName;
+        if (!string.IsNullOrEmpty(languageName))
+            CurrentSettings.selectedLanguage = languageName;
         // Threshold here is 15, unlike 10 on load.
         if (CurrentSettings.MouseSensitivity > 15)
         {

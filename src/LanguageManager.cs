@@ -129,13 +129,9 @@ public class LanguageManager : MonoBehaviour
         if (languageDrop == null)
             return;
 
-        selectLanguage.font = GeneralData.font;
-        start.font = GeneralData.font;
-        selectDifficulty.font = GeneralData.font;
-
-        selectLanguage.text = GeneralData.SelectLanguage;
-        start.text = GeneralData.LanguageSelectionStart;
-        selectDifficulty.text = GeneralData.SelectDifficulty;
+        FontApplier(GeneralData.font, selectLanguage, GeneralData.SelectLanguage);
+        FontApplier(GeneralData.font, start, GeneralData.LanguageSelectionStart);
+        FontApplier(GeneralData.font, selectDifficulty, GeneralData.SelectDifficulty);
         selectedLanguageFlagIcon.sprite = GeneralData.CountryFlag;
     }
 

@@ -145,12 +145,12 @@ public class MenuManager : MonoBehaviour
         // state can turn it into Continue.
         continueButtonActivation();
         nightmareButtonChange();
-        graphicsSettings.LoadLanguageSettings();
 
         // Tips come from the language data loaded just above; an empty tip or background list
-        // makes this index throw.
+        // makes this index throw. Set before the settings' font pass, which shapes them.
         loadingScreenText.text = loadingTips[Random.Range(0, loadingTips.Count)];
         loadingScreenBackgroundImage.overrideSprite = loadingBackground[Random.Range(0, loadingBackground.Count)];
+        graphicsSettings.LoadLanguageSettings();
 
         
 

@@ -19,15 +19,20 @@ namespace Game.Tests
 
         private static readonly LanguageData English = Language("English");
 
-        /// <summary>A launch past the first-time scene, behind the expiry check: the menu loads.</summary>
+        /// <summary>A start behind the expiry check, at the scene given, with the input manager that the loader scene keeps.</summary>
+        private static void StartAt(string scene)
+        {
+            Program.AddScenes();
+            Scene.Load("Input", () => Scene.Make<PlayerInputManager>("Input Manager").With(("playerControls", Scene.Controls())));
+            SceneManager.LoadScene(scene);
+            EngineHost.Run(1f);
+        }
+
+        /// <summary>A launch past the first-time scene: the menu loads.</summary>
         private static void Launch()
         {
             PlayerPrefs.SetFloat("BrightnessPreference", 1.5f);
-            Program.AddScenes();
-            // The input manager that the loader scene keeps for the whole game.
-            Scene.Load("Input", () => Scene.Make<PlayerInputManager>("Input Manager").With(("playerControls", Scene.Controls())));
-            SceneManager.LoadScene(GlobalConstants.MENU);
-            EngineHost.Run(1f);
+            StartAt(GlobalConstants.MENU);
             Assert.Equal("Menu", SceneManager.GetActiveScene().name);
         }
 
@@ -58,14 +63,15 @@ namespace Game.Tests
 
             Do("choose Language Dropdown 1");
             Assert.Contains("\"selectedLanguage\": \"Arabic\"", File.ReadAllText(SaveFile));
-            Assert.Equal(arabic.SelectLanguage, Text("Select Language"));
-            Assert.Equal(arabic.LanguageSelectionStart, Text("Language Start Label"));
+            Assert.NotEqual(arabic.SelectLanguage, Text("Select Language"));
+            Assert.Equal(ArabicFixer.Fix(arabic.SelectLanguage), Text("Select Language"));
+            Assert.Equal(ArabicFixer.Fix(arabic.LanguageSelectionStart), Text("Language Start Label"));
 
             Do("click Language Start");
             Assert.True(Shown("Start"));
-            Assert.NotEqual(arabic.MenuStart, Text("Start Label"));
             Assert.Equal(ArabicFixer.Fix(arabic.MenuStart), Text("Start Label"));
-            Assert.Equal(ArabicFixer.Fix(arabic.SelectLanguage), Text("Select Language"));
+            Assert.Equal(ArabicFixer.Fix(arabic.Quality), Text("Quality Label"));
+            Assert.Contains(Text("Loading Tip"), arabic.Tips.ConvertAll(ArabicFixer.Fix));
 
             Relaunch();
             Assert.Equal(1, Program.Get<TMP_Dropdown>("Language Dropdown").value);
@@ -119,6 +125,50 @@ namespace Game.Tests
             Assert.False(EngineHost.QuitCalled);
             Do("click Quit Yes");
             Assert.True(EngineHost.QuitCalled);
+        }
+
+        [Fact]
+        public void BrightnessChosenOnTheFirstLaunchIsTheMenusBrightness()
+        {
+            StartAt(GlobalConstants.FIRSTLOADSCENE);
+            Do("click Continue");
+            EngineHost.Run(1f);
+            Assert.Equal("Menu", SceneManager.GetActiveScene().name);
+            Assert.Equal(1.5f, PlayerPrefs.GetFloat("BrightnessPreference"));
+
+            SceneManager.LoadScene(GlobalConstants.FIRSTLOADSCENE);
+            EngineHost.Run(1f);
+            Do("slide Brightness Slider 0.6", "click Continue");
+            EngineHost.Run(1f);
+            Assert.Equal(0.6f, Program.Get<Slider>("Brightness").value);
+            Assert.Equal(0.6f, Exposure());
+        }
+
+        [Fact]
+        public void ASaveFileBrokenAtLaunchIsResetToEnglish()
+        {
+            File.WriteAllText(SaveFile, "{ \"QualityIndex\": ");
+            Launch();
+            Assert.Contains("\"selectedLanguage\": \"English\"", File.ReadAllText(SaveFile));
+            Do("click Language Start");
+            Assert.Equal(English.MenuStart, Text("Start Label"));
+            Assert.Equal(English.Quality, Text("Quality Label"));
+        }
+
+        [Fact]
+        public void QualityIsSavedWithItsTexturesDiscardedToTheSavedOneAndVSyncAsksToSave()
+        {
+            Launch();
+            Do("click Language Start", "click Options", "click Quality Down", "click Save Settings");
+            Assert.Equal(1, QualitySettings.globalTextureMipmapLimit);
+            Do("click Quality Down", "click Settings Back", "click Save No");
+            Assert.Contains("\"QualityIndex\": 2", File.ReadAllText(SaveFile));
+
+            Relaunch();
+            Assert.Equal("Medium", Text("Quality"));
+            Assert.Equal(1, QualitySettings.globalTextureMipmapLimit);
+            Do("click Language Start", "click Options", "click VSync", "click Settings Back");
+            Assert.True(Shown("Save Question"));
         }
 
         private static float Exposure()
