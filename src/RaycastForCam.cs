@@ -30,12 +30,6 @@ public class RaycastForCam : MonoBehaviour
 
         if (Physics.Raycast(ray, out RaycastHit hitinfo, float.PositiveInfinity, layerMask & ~excludeLayerMask))
         {
-            if (hitinfo.collider == null)       //Check if the ray hits nothing
-            {
-                lastHitObject = null;
-                return;
-            }
-
             // Reports the object hit in the previous frame, so the shown name lags by one frame.
             if (lastHitObject != null)
             {
@@ -144,6 +138,12 @@ public class RaycastForCam : MonoBehaviour
                 UIManager.Instance.IdleCrossHair();
                 lastHitObject.GetComponent<Lookable>().isRayLooking = false;
             }
+        }
+        else if (lastHitObject != null && lastHitObject.GetComponent<Lookable>())       //Check if the ray hits nothing
+        {
+            UIManager.Instance.IdleCrossHair();
+            lastHitObject.GetComponent<Lookable>().isRayLooking = false;
+            lastHitObject = null;
         }
     }
 

@@ -15,11 +15,11 @@ namespace Game.Tests
             return box.gameObject.AddComponent<T>();
         }
 
-        /// <summary>Turns the player by a number of degrees (the mouse at sensitivity 2).</summary>
-        internal static void Turn(House house, float degrees)
+        /// <summary>Turns the player by a number of degrees, and tilts the view up by <paramref name="up"/> (the mouse at sensitivity 2).</summary>
+        internal static void Turn(House house, float degrees, float up = 0)
         {
             house.Look.MouseSensitivity = 2f;
-            EngineHost.MouseDelta(new Vector2(degrees / 2f, 0));
+            EngineHost.MouseDelta(new Vector2(degrees / 2f, up / 2f));
             EngineHost.Step();
             EngineHost.MouseDelta(Vector2.zero);
             EngineHost.Step();

@@ -83,6 +83,20 @@ namespace Game.Tests
             Assert.False(hand.activeSelf);
             Assert.Equal(saltParent, salt.transform.parent);
         }
+
+        [Fact]
+        public void LookingUpIntoTheSkyLeavesNothingMarked()
+        {
+            ItemPicker thali = null;
+            House house = Load(h => thali = Item("Thali", GlobalConstants.RECIPE_ITEM.Thali, new Vector3(0, 1.45f, 1.2f)));
+            EngineHost.Run(0.5f);
+            Assert.True(thali.isRayLooking);
+            InteractionTests.Turn(house, 0, 80);
+            Assert.False(thali.isRayLooking);
+            Assert.Equal(hud.Idle, hud.Crosshair.sprite);
+            InteractionTests.Interact();
+            Assert.Equal(GlobalConstants.RECIPE_ITEM.None, house.Game.CurrentlyHoldingItem);
+        }
             [Fact]
         public void NightmareDropTimerDropsTheHeldItemBackToItsSpawn()
         {
