@@ -62,6 +62,7 @@ public class UIManager : MonoBehaviour
     [Header("Subtitle System")]
     [SerializeField] private GameObject subtitleObject;
     private Text subtitleTextComponent;
+    private Coroutine subtitleRoutine;
 
     [Header("Dialogue Subtitle System")]
     [SerializeField] private GameObject dialogueSubtitleObject;
@@ -72,6 +73,7 @@ public class UIManager : MonoBehaviour
     [Header("Sound Subtitle System")]
     [SerializeField] private GameObject soundSubtitleObject;
     private Text soundSubtitleTextComponent;
+    private Coroutine soundSubtitleRoutine;
 
     private void Awake()
     {
@@ -145,8 +147,11 @@ public class UIManager : MonoBehaviour
     /// </summary>
     public void SubtitleActivate(string subtitleText,float time)
     {
-        StopCoroutine(subtitleCoroutine(subtitleText, time));
-        StartCoroutine(subtitleCoroutine(subtitleText, time));
+        if (subtitleRoutine != null)
+        {
+            StopCoroutine(subtitleRoutine);
+        }
+        subtitleRoutine = StartCoroutine(subtitleCoroutine(subtitleText, time));
     }
 
     IEnumerator subtitleCoroutine(string subtitleText, float time)
@@ -158,7 +163,10 @@ public class UIManager : MonoBehaviour
     }
     public void SubtitleDeactivate(string subtitleText, float time)
     {
-        StopCoroutine(subtitleCoroutine(subtitleText,time));
+        if (subtitleRoutine != null)
+        {
+            StopCoroutine(subtitleRoutine);
+        }
         subtitleObject.SetActive(false);
     }
 
@@ -219,8 +227,11 @@ public class UIManager : MonoBehaviour
 
     public void SoundSubtitleActivate(string subtitleText, float time)
     {
-        StopCoroutine(soundSubtitleCoroutine(subtitleText, time));
-        StartCoroutine(soundSubtitleCoroutine(subtitleText, time));
+        if (soundSubtitleRoutine != null)
+        {
+            StopCoroutine(soundSubtitleRoutine);
+        }
+        soundSubtitleRoutine = StartCoroutine(soundSubtitleCoroutine(subtitleText, time));
     }
 
     IEnumerator soundSubtitleCoroutine(string subtitleText, float time)
@@ -232,7 +243,10 @@ public class UIManager : MonoBehaviour
     }
     public void SoundSubtitleDeactivate(string subtitleText, float time)
     {
-        StopCoroutine(soundSubtitleCoroutine(subtitleText, time));
+        if (soundSubtitleRoutine != null)
+        {
+            StopCoroutine(soundSubtitleRoutine);
+        }
         soundSubtitleObject.SetActive(false);
     }
 

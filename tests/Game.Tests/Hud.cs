@@ -10,7 +10,7 @@ namespace Game.Tests
     /// </summary>
     public sealed class Hud
     {
-        public Text Prompt, Subtitle, Dialogue;
+        public Text Prompt, Subtitle, SoundSubtitle, Dialogue;
         public Image Crosshair;
         public Sprite Idle = new Sprite { name = "Idle" }, Interact = new Sprite { name = "Interact" };
         public NotificationPopOut Notification;
@@ -24,10 +24,11 @@ namespace Game.Tests
             hud.Prompt = Scene.Make<Text>("Prompt");
             hud.Subtitle = Scene.Make<Text>("Subtitle");
             hud.Dialogue = Scene.Make<Text>("Dialogue Subtitle");
+            hud.SoundSubtitle = Scene.Make<Text>("Sound Subtitle");
             hud.Crosshair = Scene.Make<Image>("Crosshair");
             hud.Crosshair.gameObject.AddComponent<Animator>();
             h.UI.With(("text", hud.Prompt.gameObject), ("subtitleObject", hud.Subtitle.gameObject), ("dialogueSubtitleObject", hud.Dialogue.gameObject),
-                ("soundSubtitleObject", Scene.Make<Text>("Sound Subtitle").gameObject), ("crossHairImg", hud.Crosshair),
+                ("soundSubtitleObject", hud.SoundSubtitle.gameObject), ("crossHairImg", hud.Crosshair),
                 ("crosshairObject", hud.Crosshair.gameObject), ("idleCrosshairSprite", hud.Idle), ("interactCrosshairSprite", hud.Interact));
 
             hud.Notification = Scene.Make<Animator>("Notification").gameObject.AddComponent<NotificationPopOut>();

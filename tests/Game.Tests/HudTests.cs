@@ -67,6 +67,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ANewerSubtitleStaysItsFullTime()
+        {
+            Hud hud = null;
+            House house = House.Load(h => hud = Hud.Build(h));
+            EngineHost.Step();
+            house.UI.SubtitleActivate("A door creaks", 2f);
+            house.UI.SoundSubtitleActivate("[Door creaks]", 2f);
+            EngineHost.Run(1.5f);
+            house.UI.SubtitleActivate("Footsteps upstairs", 3f);
+            house.UI.SoundSubtitleActivate("[Footsteps]", 3f);
+            EngineHost.Run(1f);
+            Assert.True(hud.Subtitle.gameObject.activeSelf);
+            Assert.True(hud.SoundSubtitle.gameObject.activeSelf);
+            Assert.Equal("[Footsteps]", hud.SoundSubtitle.text);
+            EngineHost.Run(2.1f);
+            Assert.False(hud.Subtitle.gameObject.activeSelf);
+            Assert.False(hud.SoundSubtitle.gameObject.activeSelf);
+        }
+
+        [Fact]
         public void PauseFreezesShowsLivesAndGoesBackToMenu()
         {
             Hud hud = null;
