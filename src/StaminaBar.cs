@@ -19,6 +19,7 @@ public class StaminaBar : MonoBehaviour
 
     [SerializeField] private int delay = 2;
     public bool IsDelayAdd;
+    private Coroutine delayRoutine;
 
     public float minStaminaPercentage = 50f;
     [SerializeField] private bool isOuterArea;
@@ -151,20 +152,22 @@ public class StaminaBar : MonoBehaviour
             sliderIdle = false;
         }
 
-        // Any spending blocks regeneration until DelayAdder runs its timer to the end; the
-        // StopCoroutine call here matches no running instance.
+        // Any spending blocks regeneration and stops the running timer, so DelayAdder starts a
+        // fresh one once the spending ends.
         IsDelayAdd = true;
-        StopCoroutine(DelayAdderCoroutine());
+        if (delayRoutine != null)
+        {
+            StopCoroutine(delayRoutine);
+            delayRoutine = null;
+        }
     }
 
     public void DelayAdder()
     {
-        if (IsDelayAdd)
+        // Only one timer runs; it clears IsDelayAdd after delay seconds (default 2).
+        if (IsDelayAdd && delayRoutine == null)
         {
-            // Stopping with a new enumerator does not halt earlier timers, so the first started
-            // one clears IsDelayAdd after delay seconds (default 2).
-            StopCoroutine(DelayAdderCoroutine());
-            StartCoroutine(DelayAdderCoroutine());
+            delayRoutine = StartCoroutine(DelayAdderCoroutine());
         }
     }
 

@@ -42,6 +42,28 @@ namespace Game.Tests
         }
     
         [Fact]
+        public void StaminaWaitsTwoSecondsAfterEachSprint()
+        {
+            House house = House.Load();
+            EngineHost.Run(0.5f);
+            EngineHost.Press(KeyCode.W);
+            void Sprint()
+            {
+                EngineHost.Press(KeyCode.LeftShift);
+                EngineHost.Run(0.3f);
+                EngineHost.Release(KeyCode.LeftShift);
+            }
+            Sprint();
+            EngineHost.Run(2.5f);
+            Sprint();
+            float drained = house.Stamina.Stamina;
+            EngineHost.Run(1.8f);
+            Assert.Equal(drained, house.Stamina.Stamina);
+            EngineHost.Run(0.5f);
+            Assert.True(house.Stamina.Stamina > drained);
+        }
+
+        [Fact]
         public void InputSurvivesTheNextSceneLoad()
         {
             InputActionAsset controls = Scene.Controls();
