@@ -112,6 +112,13 @@ public class StatuePuzzleManager : MonoBehaviour
 
     void camphorMovement()
     {
+        // A camphor taken into the hand has arrived; after a refused pick-up it goes on to the
+        // end point.
+        if (camphor.transform.parent == GameManager.Instance.Player.ItemContainer)
+        {
+            reached = true;
+        }
+
         if (Unlocked && !reached)
         {
             // Made kinematic while lerping so physics does not fight the movement; physics is

@@ -11,8 +11,8 @@ namespace Game.Tests
 {
     public class PuzzleTests : GameTest
     {
-        [Fact]
-        public void StatuesTurnedAsTheDecalsShowReleaseTheCamphor()
+        /// <summary>The statue room with the camphor behind it, and the player turning each statue as its decal shows.</summary>
+        private static (House, StatuePuzzleManager, ItemPicker) SolveStatues()
         {
             StatuePuzzleManager puzzle = null;
             StatueRotate[] statues = null;
@@ -61,10 +61,27 @@ namespace Game.Tests
                 }
             }
             EngineHost.Run(0.5f);
+            return (h, puzzle, camphor);
+        }
+
+        [Fact]
+        public void StatuesTurnedAsTheDecalsShowReleaseTheCamphor()
+        {
+            (House h, StatuePuzzleManager puzzle, ItemPicker camphor) = SolveStatues();
             Assert.True(puzzle.Unlocked);
             Assert.Equal(h.Player.ItemContainer, camphor.transform.parent);
             Assert.Contains("The_All_Knowing", Steamworks.SteamClient.UnlockedAchievements);
             Assert.Contains("\"TheAllKnowing\": true", File.ReadAllText(SaveFile));
+        }
+
+        [Fact]
+        public void CamphorTakenIntoTheHandStaysThere()
+        {
+            (House h, _, ItemPicker camphor) = SolveStatues();
+            h.UI.UIPanelDeactivate();
+            EngineHost.Run(3f);
+            Assert.Equal(h.Player.ItemContainer, camphor.transform.parent);
+            Assert.Equal(0f, camphor.transform.localPosition.magnitude, 2);
         }
 
         [Fact]
