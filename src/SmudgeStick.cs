@@ -10,6 +10,7 @@ public class SmudgeStick : Lookable
     SmudgeStickManager smudgeManager;
     PlayerMovement player;
     bool isTrigger = false;
+    bool isShowingPrompt = false;
     [Header("Relevant Values")]
     [SerializeField] float pickUpRange = 3f;
     [SerializeField] AudioSource sfxSound;
@@ -50,10 +51,15 @@ public class SmudgeStick : Lookable
         if(isRayLooking && isTrigger && gameObject.activeSelf)
         {
             smudgeManager.EToPick(true);
+            isShowingPrompt = true;
             return;
         }
-        // Each stick calls EToPick every frame, so the prompt is written by every active stick.
-        smudgeManager.EToPick(false);
+        // Only the stick that showed the prompt hides it, so other sticks leave it alone.
+        if (isShowingPrompt)
+        {
+            smudgeManager.EToPick(false);
+            isShowingPrompt = false;
+        }
     }
 
     void distanceCheck()

@@ -5,6 +5,14 @@ namespace Game.Tests
 {
     public class SmudgeStickTests : GameTest
     {
+        /// <summary>A smudge stick in its pick-up trigger.</summary>
+        private static GameObject Stick(Vector3 at)
+        {
+            GameObject stick = Scene.Box("Smudge Stick", at, new Vector3(2, 2, 2), trigger: true).gameObject;
+            stick.AddComponent<SmudgeStick>().Wire();
+            return stick;
+        }
+
         [Fact]
         public void PickedStickDroppedAsAMineStunsTheGhostForTheStunTime()
         {
@@ -13,8 +21,7 @@ namespace Game.Tests
             House h = House.Load(h =>
             {
                 Kit.Hud(h);
-                stick = Scene.Box("Smudge Stick", new Vector3(0, 1.2f, 3), new Vector3(2, 2, 2), trigger: true).gameObject;
-                stick.AddComponent<SmudgeStick>().Wire();
+                stick = Stick(new Vector3(0, 1.2f, 3));
                 GameObject prefabs = Scene.Object("Prefabs");
                 prefabs.SetActive(false);
                 GameObject mine = Scene.Object("Smudge Mine", prefabs.transform);
@@ -42,6 +49,22 @@ namespace Game.Tests
             EngineHost.Run(1f);
             Assert.False(sticks.SmudgeEffect);
             Assert.NotEqual(stunnedAt, h.Enemy.transform.position);
+        }
+
+        [Fact]
+        public void PromptShowsForTheStickFacedWhileAnotherLiesElsewhere()
+        {
+            House h = House.Load(h =>
+            {
+                Kit.Hud(h);
+                Stick(new Vector3(0, 1.2f, 3));
+                Stick(new Vector3(20, 1.2f, 3));
+                Scene.Make<SmudgeStickManager>("Smudge Stick Manager");
+            });
+            Kit.Stand(h, 0, 2.2f, new Vector3(0, 1, 3));
+            Assert.True(h.UI.SmudgePickUp.activeSelf);
+            Kit.Stand(h, 0, 2.2f, new Vector3(0, 1, -3));
+            Assert.False(h.UI.SmudgePickUp.activeSelf);
         }
 
         [Fact]
