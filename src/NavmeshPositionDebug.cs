@@ -27,6 +27,6 @@ public class NavmeshPositionDebug : MonoBehaviour
             return;
         }
 
-        lineRenderer.SetPositions(null);
+        lineRenderer.positionCount = 0;
     }
 }

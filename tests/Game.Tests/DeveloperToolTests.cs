@@ -85,6 +85,14 @@ namespace Game.Tests
             Assert.Equal("Bed", house.Player.HiddenInObjectName);
             Assert.False(house.Look.enabled);
 
+            // Left to walk to a point on its own, the agent arrives and its path line is cleared.
+            house.Enemy.enabled = false;
+            house.Agent.stoppingDistance = 0f;
+            house.Agent.SetDestination(house.Enemy.transform.position + new Vector3(1, 0, 0));
+            EngineHost.Run(1f);
+            Assert.False(house.Agent.hasPath);
+            Assert.Equal(0, path.positionCount);
+
             ChaseTesting first = tester;
             EngineHost.Tap(KeyCode.P);
             EngineHost.Run(0.1f);
