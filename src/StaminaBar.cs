@@ -171,6 +171,12 @@ public class StaminaBar : MonoBehaviour
         }
     }
 
+    private void OnDisable()
+    {
+        // Switching the object off stops the wait, so DelayAdder starts a new one.
+        delayRoutine = null;
+    }
+
     IEnumerator DelayAdderCoroutine()
     {
         yield return new WaitForSeconds(delay); //Waits for the defined delay

@@ -79,6 +79,15 @@ namespace Game.Tests
             Assert.Equal(drained, house.Stamina.Stamina);
             EngineHost.Run(0.5f);
             Assert.True(house.Stamina.Stamina > drained);
+
+            // A bar switched off during the wait (as the item panel hides it) still refills.
+            Sprint();
+            EngineHost.Run(0.5f);
+            house.Stamina.gameObject.SetActive(false);
+            house.Stamina.gameObject.SetActive(true);
+            drained = house.Stamina.Stamina;
+            EngineHost.Run(2.5f);
+            Assert.True(house.Stamina.Stamina > drained);
         }
 
         [Fact]
