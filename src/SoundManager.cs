@@ -254,10 +254,10 @@ public class SoundManager : MonoBehaviour
 
     void randomIdleListSwap()
     {
-        // previousSurfaceType is never updated here, so once the surface differs from its start
-        // value the list is reassigned every frame.
+        // Swaps the list once each time the surface changes.
         if (previousSurfaceType!=SurfaceType)
         {
+            previousSurfaceType = SurfaceType;
             if (SurfaceType=="Cave")
             {
                 RandomIdleSounds = caveRandomSounds;

@@ -9,11 +9,13 @@ namespace Game.Tests
         public void FootstepsAndAmbienceFollowTheSurface()
         {
             AudioSource caveProp = null;
+            AudioClip[] haveliIdle = { new AudioClip("Haveli Creak", 1f) }, caveIdle = { new AudioClip("Cave Drip", 1f) };
             House house = House.Load(h =>
             {
                 Scene.Box("Cave Floor", new Vector3(0, -0.45f, 30), new Vector3(10, 1, 10), tag: "Cave");
                 caveProp = Scene.Make<AudioSource>("Dripping");
-                h.Sound.With(("caveSoundReduceSources", new[] { caveProp }));
+                h.Sound.With(("caveSoundReduceSources", new[] { caveProp }), ("SurfaceType", "Ground"),
+                    ("RandomIdleSounds", haveliIdle), ("haveliRandomSounds", haveliIdle), ("caveRandomSounds", caveIdle));
             });
             EngineHost.Run(1f);
             Assert.False(house.Sound.PlayerSource.isPlaying);
@@ -30,12 +32,14 @@ namespace Game.Tests
             Assert.Equal(0.1f, caveProp.volume);
             Assert.Equal(0.28f, house.Sound.CaveAmbienceSource.volume, 1);
             Assert.Equal(0f, house.Sound.EnvironmentSource.volume);
+            Assert.Same(caveIdle, house.Sound.RandomIdleSounds);
 
             ScareTests.Go(house, 0, 0);
             EngineHost.Run(1f);
             Assert.Equal("Ground", house.Sound.SurfaceType);
             Assert.Equal(1f, caveProp.volume);
             Assert.Equal(0.5f, house.Sound.EnvironmentSource.volume, 1);
+            Assert.Same(haveliIdle, house.Sound.RandomIdleSounds);
         }
 
         [Fact]
