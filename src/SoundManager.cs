@@ -174,17 +174,17 @@ public class SoundManager : MonoBehaviour
     {
         isPaused = false;
         EnemySource.gameObject.SetActive(true);
-        // Play restarts every source, including ones that were silent before the pause.
-        EnemyRandomSource.Play();
-        EnemySFXSource.Play();
-        EnemyBreathingSource.Play();
-        PlayerSource.Play();
-        PlayerBreathingSource.Play();
-        EnvironmentSource.Play();
-        CaveAmbienceSource.Play();
-        EnemyTwoDSoundSource.Play();
-        EnemyTwoDSFXSoundSource.Play();
-        DialogueSource.Play();
+        // UnPause resumes each paused source where it stopped; silent ones stay silent.
+        EnemyRandomSource.UnPause();
+        EnemySFXSource.UnPause();
+        EnemyBreathingSource.UnPause();
+        PlayerSource.UnPause();
+        PlayerBreathingSource.UnPause();
+        EnvironmentSource.UnPause();
+        CaveAmbienceSource.UnPause();
+        EnemyTwoDSoundSource.UnPause();
+        EnemyTwoDSFXSoundSource.UnPause();
+        DialogueSource.UnPause();
         for (int i = 0; i < caveSoundReduceSources.Length; i++)
         {
             caveSoundReduceSources[i].gameObject.SetActive(true);
