@@ -544,6 +544,7 @@ public class GraphicsSettings : MonoBehaviour
         JsonSaveSystem.CurrentSettings.AAIndex = originalSettings.AAIndex;
         JsonSaveSystem.CurrentSettings.ScreenModeIndex = originalSettings.ScreenModeIndex;
         applyNewSettings(originalSettings);
+        settingTextUpdater();
         JsonSaveSystem.SaveToJson();
         settingsModified = false;
     }

@@ -163,6 +163,7 @@ namespace Game.Tests
             Assert.Equal(1, QualitySettings.globalTextureMipmapLimit);
             Do("click Quality Down", "click Settings Back", "click Save No");
             Assert.Contains("\"QualityIndex\": 2", File.ReadAllText(SaveFile));
+            Assert.Equal("Medium", Text("Quality"));
 
             Relaunch();
             Assert.Equal("Medium", Text("Quality"));
