@@ -69,6 +69,8 @@ public class UIManager : MonoBehaviour
     [SerializeField] private float typingSpeed = 0.02f;
     private Text dialogueSubtitleTextComponent;
     private bool isStillPlaying = false;
+    private Coroutine dialogueRoutine;
+    private Coroutine displayLineRoutine;
 
     [Header("Sound Subtitle System")]
     [SerializeField] private GameObject soundSubtitleObject;
@@ -173,7 +175,10 @@ public class UIManager : MonoBehaviour
     public void DialogueSubtitleActivate(string subtitleText, float time)
     {
         StopCoroutine(dialogueSubtitleCoroutine(subtitleText, time));
-        StartCoroutine(dialogueSubtitleCoroutine(subtitleText, time));
+        if (!isStillPlaying)
+        {
+            dialogueRoutine = StartCoroutine(dialogueSubtitleCoroutine(subtitleText, time));
+        }
     }
 
     /// <summary>
@@ -191,7 +196,7 @@ public class UIManager : MonoBehaviour
             // line.
             dialogueSubtitleTextComponent.font = LanguageManager.GeneralData.DialogueFont;
             StopCoroutine(DisplayLine(subtitleText));
-            StartCoroutine(DisplayLine(subtitleText));
+            displayLineRoutine = StartCoroutine(DisplayLine(subtitleText));
 
 
             yield return new WaitForSeconds(time);
@@ -201,8 +206,15 @@ public class UIManager : MonoBehaviour
 
     public void DialogueSubtitleDeactivate(string subtitleText, float time)
     {
-        StopCoroutine(dialogueSubtitleCoroutine(subtitleText, time));
-        StopCoroutine(DisplayLine(subtitleText));
+        if (dialogueRoutine != null)
+        {
+            StopCoroutine(dialogueRoutine);
+        }
+        if (displayLineRoutine != null)
+        {
+            StopCoroutine(displayLineRoutine);
+        }
+        isStillPlaying = false;
         dialogueSubtitleTextComponent.text = " ";
         dialogueSubtitleObject.SetActive(false);
     }
@@ -220,8 +232,8 @@ public class UIManager : MonoBehaviour
             dialogueSubtitleTextComponent.text += letter;
             yield return new WaitForSeconds(typingSpeed);
         }
-        // This is the only place isStillPlaying is reset. A DisplayLine that never gets here
-        // leaves every later dialogue line ignored.
+        // Only here and in DialogueSubtitleDeactivate is isStillPlaying reset. A DisplayLine
+        // stopped any other way leaves every later dialogue line ignored.
         isStillPlaying = false;
     }
 
