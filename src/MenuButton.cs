@@ -84,8 +84,15 @@ public class MenuButton : MonoBehaviour, ISelectHandler, IDeselectHandler, IPoin
 
     public void OnPointerEnter(PointerEventData eventData)
     {
+        bool wasSelected = EventSystem.current.currentSelectedGameObject == gameObject;
         Highlight(true);
         DeselectAllButtons();
+        if (!wasSelected)
+        {
+            // Highlight selected it, and OnSelect has played the click.
+            return;
+        }
+
         if (IsMenu)
         {
             menu.ClickSound();

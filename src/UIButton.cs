@@ -51,10 +51,15 @@ public class UIButton : MonoBehaviour, ISelectHandler, IDeselectHandler, IPointe
     public void OnPointerEnter(PointerEventData eventData)
     {
         // Hover highlights first and then clears the other buttons; the select path does these in
-        // the reverse order.
+        // the reverse order. Hovering a button that is not selected selects it, and OnSelect plays
+        // the sound then.
+        bool wasSelected = EventSystem.current.currentSelectedGameObject == gameObject;
         Highlight(true);
         DeselectAllButtons();
-        audioSource.PlayOneShot(clickSound);
+        if (wasSelected)
+        {
+            audioSource.PlayOneShot(clickSound);
+        }
     }
 
     public void OnPointerExit(PointerEventData eventData)
