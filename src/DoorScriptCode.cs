@@ -303,8 +303,8 @@ public class DoorScriptCode : MonoBehaviour
         }
 
         SoundManager.Instance.EnemyOpenDoorSound();
-        // Toggles rather than sets; if the door opened during the wait this closes it again.
-        open = !open;
+        // Sets rather than toggles, so a door that opened during the wait stays open.
+        open = true;
 
         // Second wait holds isDoorOpening so a fresh open can't start for 1.5 seconds.
         yield return new WaitForSeconds(1.5f);

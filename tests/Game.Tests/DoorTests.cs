@@ -113,6 +113,29 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheGhostHuntingThroughTheDoorLeavesItOpen()
+        {
+            GameObject hinge = null;
+            House h = House.Load(h =>
+            {
+                Kit.Hud(h);
+                h.Enemy.gameObject.AddComponent<BoxCollider>();
+                DoorScriptCode door = Door<DoorScriptCode>("Door", 0);
+                hinge = Scene.Object("Left Hinge", door.transform);
+                door.With(("myDoor", DoorScriptCode.DoorType.LEFT), ("leftHinge", hinge),
+                    ("leftDoor", Scene.Make<Animator>("Left Door", hinge.transform).gameObject)).Wire();
+            });
+
+            // She swings the door open as she runs through it after the player, and it stays open behind her.
+            Kit.Stand(h, 0, 20, Kit.At(0, 30));
+            h.Enemy.transform.position = new Vector3(0, 0, 3);
+            h.Enemy.KamlaChaseSwitch();
+            EngineHost.Run(3f);
+            Assert.True(h.Enemy.transform.position.z > 8);
+            Assert.True(Quaternion.Angle(hinge.transform.localRotation, Quaternion.Euler(0, -90, 0)) < 5);
+        }
+
+        [Fact]
         public void PadlockUmbrellaAndMetalDoors()
         {
             Text prompt = null;
