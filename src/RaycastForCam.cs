@@ -137,6 +137,7 @@ public class RaycastForCam : MonoBehaviour
             {
                 UIManager.Instance.IdleCrossHair();
                 lastHitObject.GetComponent<Lookable>().isRayLooking = false;
+                lastHitObject = null;
             }
         }
         else if (lastHitObject != null && lastHitObject.GetComponent<Lookable>())       //Check if the ray hits nothing

@@ -85,6 +85,27 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LookingFromAnItemToAWallLetsADoorShowItsCrosshair()
+        {
+            House house = Load(h =>
+            {
+                Item("Thali", GlobalConstants.RECIPE_ITEM.Thali, new Vector3(0, 1.45f, 1.2f));
+                Scene.Box("Wall", new Vector3(-3, 1.5f, 0), new Vector3(0.2f, 3, 6));
+                DoorScriptCode door = Scene.Box("Door", new Vector3(0, 1, -3), new Vector3(3, 3, 3), trigger: true).gameObject.AddComponent<DoorScriptCode>();
+                GameObject hinge = Scene.Object("Left Hinge", door.transform);
+                door.With(("myDoor", DoorScriptCode.DoorType.LEFT), ("leftHinge", hinge),
+                    ("leftDoor", Scene.Make<Animator>("Left Door", hinge.transform).gameObject)).Wire();
+            });
+            // From the thali to the bare wall, then into the doorway: the door's hand stays.
+            EngineHost.Run(0.5f);
+            InteractionTests.Turn(house, -90);
+            Assert.Equal(hud.Idle, hud.Crosshair.sprite);
+            house.Player.transform.position = new Vector3(0, 1.1f, -3);
+            EngineHost.Run(0.5f);
+            Assert.Equal(hud.Interact, hud.Crosshair.sprite);
+        }
+
+        [Fact]
         public void LookingUpIntoTheSkyLeavesNothingMarked()
         {
             ItemPicker thali = null;
