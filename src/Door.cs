@@ -12,6 +12,7 @@ public class Door : MonoBehaviour
     /// CloseDoorState, called at the clip's end, set it back and record the door state.
     /// </summary>
     private bool isOpening,isEnemyOpening,isOpen,isInteractable = true;
+    private bool isDoorOpening;
 
     private Enemy enemyref;
 
@@ -46,17 +47,22 @@ public class Door : MonoBehaviour
 
     void OnTriggerExit(Collider other)
     {
-        // Any collider leaving clears both flags, whatever its tag.
-        isOpening = false;
-        isEnemyOpening = false;
-        pressEImage.SetActive(false);
+        if (other.tag == "Player")
+        {
+            isOpening = false;
+            pressEImage.SetActive(false);
+        }
+        else if(other.tag == "Enemy")
+        {
+            isEnemyOpening = false;
+        }
     }
 
     private void EnemyDoorOpen()
     {
-        // This runs every frame while the enemy stays in range and the door is closed, so each
-        // frame starts another coroutine until one sets isOpen.
-        if (isEnemyOpening && !isOpen)
+        // isDoorOpening keeps the coroutine from restarting every frame while the enemy stays in
+        // range and the door is closed.
+        if (isEnemyOpening && !isOpen && !isDoorOpening)
         {
             enemyref.isDoorOpeningTrigger = true;
             StartCoroutine(enemyOpenDoor());
@@ -72,9 +78,11 @@ public class Door : MonoBehaviour
 
     private IEnumerator enemyOpenDoor()
     {
+        isDoorOpening = true;
         yield return new WaitForSeconds(1.5f);
         anim.SetTrigger("OpenDoor");
         isOpen = true;
+        isDoorOpening = false;
     }
 
     private void playerDoorOpen()
