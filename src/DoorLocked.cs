@@ -256,7 +256,7 @@ public class DoorLocked : MonoBehaviour
         else if (lockDoorType == LockDoorMechanism.KEY_UNLOCK)
         {
             // Holding the key skips the rattle so keyUnlock handles the press instead.
-            if (isOpening && PlayerInputManager.Instance.InteractTriggered && !enemyref.IsKilling && !keyObject.activeInHierarchy)
+            if (isOpening && PlayerInputManager.Instance.InteractTriggered && !enemyref.IsKilling && !keyObject.activeInHierarchy && !isUnlocked)
             {
                 textString = LanguageManager.GeneralData.BedroomKeyToUnlock;
                 ui.TextActivate(textString);
@@ -301,11 +301,13 @@ public class DoorLocked : MonoBehaviour
 
     private void OnTriggerExit(Collider other)
     {
-        // Runs for any collider leaving and resets the UI whatever its tag.
-        isOpening = false;
-        ui.TextDeactivate();
-        ui.IdleCrossHair();
-        ui.CrosshairColor(Color.white);
+        if (other.tag == "Player")
+        {
+            isOpening = false;
+            ui.TextDeactivate();
+            ui.IdleCrossHair();
+            ui.CrosshairColor(Color.white);
+        }
     }
 
 }
