@@ -78,7 +78,9 @@ public class OpenableAlmirah : Lookable
 
     private void OnTriggerExit(Collider other)
     {
-        // Clears nearness on any collider leaving, not only the player.
-        isNear = false;
+        if (other.tag == "Player")
+        {
+            isNear = false;
+        }
     }
 }
