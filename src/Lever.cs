@@ -53,6 +53,11 @@ public class Lever : Lookable
             outline.enabled = true;
             pressE.SetActive(true);
         }
+        else if (isNear)
+        {
+            outline.enabled = false;
+            pressE.SetActive(false);
+        }
 
     }
     void sliderDetect()
