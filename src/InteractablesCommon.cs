@@ -99,9 +99,10 @@ public class InteractablesCommon : Lookable
         else if (isRayLooking == true && isNear == true && player.CanInteract == true && PlayerInputManager.Instance.InteractTriggered == true && objectForActivation.activeSelf == true)
         {
             turnOffInteractable();
-            // Turning off by hand cancels the pending timer, but startTimer keeps its elapsed time
-            // for the next run.
+            // Turning off by hand cancels the pending timer and clears its elapsed time for the
+            // next run.
             isTimerOn = false;
+            startTimer = 0;
         }
     }
     private void turnOffInteractable()
