@@ -39,8 +39,9 @@ public class Note : Lookable
 
     private void Update()
     {
-        // Input is handled only while the enemy is neither chasing nor in go-to.
-        if (!enemyref.IsChasing && !enemyref.IsInGoTo)
+        // Input is handled only while the enemy is not in go-to; during a chase keyBoolSwitch
+        // refuses the note.
+        if (!enemyref.IsInGoTo)
         {
             keyBoolSwitch();
         }
