@@ -345,15 +345,12 @@ public class Enemy : MonoBehaviour
 
         }
 
-        // Chase is checked first and returns early, so a chase that starts this frame skips the
-        // switch below and Chase() only runs on the next Update.
+        // Chase is checked first, so a pending GoToTrigger or a kill is only considered once
+        // checkChase() is false. A chase that holds (as in the courtyard) runs Chase() below.
         if (checkChase())
         {
             CurrentState = AIState.Chase;
             lastPointOfContact = playerTarget.position;
-            // Returning here also leaves the later branches unchecked, so a pending GoToTrigger or
-            // a kill is only considered once checkChase() is false.
-            return;
         }
         else if (checkInvestigate())
         {
@@ -861,7 +858,8 @@ public class Enemy : MonoBehaviour
 
     /// <summary>
     /// The isLookingAround guard keeps the per-frame calls from stacking timers. After the delay it
-    /// forces Idle even if the state has changed meanwhile.
+    /// returns to Idle only if the enemy is still investigating, so a chase, GoTo or kill begun
+    /// meanwhile keeps its state, speed and animation.
     /// </summary>
     async void investigateWait()
     {
@@ -874,10 +872,13 @@ public class Enemy : MonoBehaviour
         anim.SetBool("isChasing", false);
         await Task.Delay(5000);
 
-        CurrentState = AIState.Idle;
-        anim.SetBool("isInvestigating", false);
+        if (CurrentState == AIState.Investigate)
+        {
+            CurrentState = AIState.Idle;
+            anim.SetBool("isInvestigating", false);
+            Agent.speed = enemySpeedIdle;
+        }
         reachedLastPlayerPosition = false;
-        Agent.speed = enemySpeedIdle;
         isLookingAround = false;
 
     }

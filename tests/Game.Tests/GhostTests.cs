@@ -125,6 +125,44 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AChaseGoesOnInTheCourtyardAndPastTheLookAround()
+        {
+            House house = Haunted(new Vector3(0, 0, 20));
+            Enemy ghost = house.Enemy;
+            Vector3 up = new Vector3(0, 1.1f, 0);
+            EngineHost.Run(0.5f);
+
+            // Both in the courtyard, the player well ahead in its view: it runs for the player.
+            house.Player.transform.position = ghost.transform.position + ghost.transform.forward * 12 + up;
+            ghost.IsInCourtyard = house.Player.IsInCourtyard = true;
+            EngineHost.Run(0.5f);
+            Assert.Equal(Enemy.AIState.Chase, ghost.CurrentState);
+            Assert.Equal(5f, house.Agent.speed);
+            Assert.True(Vector3.Distance(house.Agent.destination, house.Player.transform.position) < 0.1f);
+
+            // The player gets away; the ghost looks around where it last saw the player, and sees the player again.
+            ghost.IsInCourtyard = house.Player.IsInCourtyard = false;
+            house.Player.transform.position = new Vector3(-40, 1.1f, -40);
+            RunUntil(() => house.Agent.speed == 0, 10);
+            Assert.Equal(Enemy.AIState.Investigate, ghost.CurrentState);
+            Vector3 ahead = ghost.transform.forward;
+            house.Player.transform.position = ghost.transform.position + ahead * 4 + up;
+            for (int i = 0; i < 30 && ghost.CurrentState != Enemy.AIState.Chase; i++) EngineHost.Step();
+            Assert.Equal(Enemy.AIState.Chase, ghost.CurrentState);
+
+            // The chase outlasts the look-around's wait while the player keeps ahead.
+            var clock = Stopwatch.StartNew();
+            while (clock.Elapsed.TotalSeconds < 6)
+            {
+                house.Player.transform.position = ghost.transform.position + ahead * 10 + up;
+                EngineHost.Step();
+                Thread.Sleep(5);
+            }
+            Assert.Equal(Enemy.AIState.Chase, ghost.CurrentState);
+            Assert.Equal(5f, house.Agent.speed);
+        }
+
+        [Fact]
         public void RunningFootstepsCrossThePointsOnce()
         {
             RandomRunManager run = null;
