@@ -25,6 +25,7 @@ public class TPScript : Lookable
     private Outline outline;
     public bool IsHideKilling;
     private bool outlineActive;
+    private bool hideKillResetQueued;
 
     private void Start()
     {
@@ -56,9 +57,12 @@ public class TPScript : Lookable
         if (IsHideKilling)
         {
             ui.IdleCrossHair();
-            // Update queues a new reset every frame while the flag is set; the first to run clears
-            // the flag and stops more being queued.
-            Invoke("hideKillReset", 5f);
+            // One reset is queued per hide kill; it clears the flag.
+            if (!hideKillResetQueued)
+            {
+                hideKillResetQueued = true;
+                Invoke("hideKillReset", 5f);
+            }
         }
         // The outline shows only while the enemy chases or is sent to a point, telling the player
         // where to hide.
@@ -78,6 +82,7 @@ public class TPScript : Lookable
     }
     private void hideKillReset()
     {
+        hideKillResetQueued = false;
         IsHideKilling = false;
         IsNear = false;
         ui.IdleCrossHair();
