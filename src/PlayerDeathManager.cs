@@ -144,10 +144,8 @@ public class PlayerDeathManager : MonoBehaviour
     {
         // Cleared first so the peek fires once, not on every later frame.
         isInBed = false;
-        // A single Slerp step of 12 * deltaTime only turns the player part of the way, e.g. about
-        // 0.2 of the angle at 60 fps, since it runs once.
-        player.transform.rotation = Quaternion.Slerp(player.transform.rotation,
-            Quaternion.LookRotation(player.TpScriptRef.BPoint.position - player.transform.position), 12f * Time.deltaTime);
+        // This runs once, so the player is turned all the way toward the point.
+        player.transform.rotation = Quaternion.LookRotation(player.TpScriptRef.BPoint.position - player.transform.position);
         // Random.Range with ints excludes the upper bound, so this picks 0 or 1 as the peek
         // variant.
         enemyAnimator.SetInteger("isPeekingUnderBed", Random.Range(0, 2));
@@ -172,8 +170,7 @@ public class PlayerDeathManager : MonoBehaviour
     void peekInCupboard()
     {
         isInCupboard = false;
-        player.transform.rotation = Quaternion.Slerp(player.transform.rotation,
-            Quaternion.LookRotation(player.TpScriptRef.BPoint.position - player.transform.position), 12f * Time.deltaTime);
+        player.transform.rotation = Quaternion.LookRotation(player.TpScriptRef.BPoint.position - player.transform.position);
         enemyAnimator.SetBool("OpenDrawer", true);
     }
 
