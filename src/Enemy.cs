@@ -924,6 +924,7 @@ public class Enemy : MonoBehaviour
         // becomes whatever hit holds.
         NavMesh.SamplePosition(currentLocation.position, out hit, 30.0f, NavMesh.AllAreas);
         currentLocation.position = hit.position;
+        Transform previousLocation = GoToLocation;
 
 
         //GoTo condition
@@ -950,7 +951,11 @@ public class Enemy : MonoBehaviour
             GoTo();
         }
 
-
+        // The copy that is not the target now (the one replaced, or this one when the call is not
+        // taken) leaves the scene, so the copies don't pile up.
+        Transform unusedLocation = GoToLocation == currentLocation ? previousLocation : currentLocation;
+        if (unusedLocation != null)
+            Destroy(unusedLocation.gameObject);
     }
 
     public void ScreamSound()
