@@ -82,8 +82,14 @@ public class ItemManager : MonoBehaviour
     {
            itemTimer = 0;
 
-        // The Inspector value is overwritten by the actual number of ingredients.
-        countItems = IngredientsParent.childCount;
+        // The Inspector value is overwritten by the actual number of ingredients, the children
+        // tagged CourtyardItem.
+        countItems = 0;
+        for (int i = 0; i < IngredientsParent.childCount; i++)
+        {
+            if (IngredientsParent.GetChild(i).CompareTag("CourtyardItem"))
+                countItems++;
+        }
 
         if (!isOuterArea)
         {
@@ -275,10 +281,8 @@ public class ItemManager : MonoBehaviour
     {
         ResetList();
         int num = 0;
-        for (int i = 0; i < IngredientsParent.childCount; i++)
+        for (int i = 0; i < Ingredients.Count; i++)
         {
-            // Indexes Ingredients by IngredientsParent.childCount, which runs past the list when
-            // some children are not tagged CourtyardItem.
             if (Ingredients[i].name == nameOfItem)
             {
                 num = i;
@@ -305,7 +309,7 @@ public class ItemManager : MonoBehaviour
     public int ItemFindFromExistingList(string nameOfItem)
     {
         int num = 0;
-        for (int i = 0; i < IngredientsParent.childCount; i++)
+        for (int i = 0; i < Ingredients.Count; i++)
         {
 
             if (Ingredients[i].name == nameOfItem)

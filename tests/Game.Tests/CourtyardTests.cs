@@ -64,6 +64,8 @@ namespace Game.Tests
                 objectiveStrikes = Scene.Object("Objective Strike").transform;
                 thaliSlot = Slot("Thali", GlobalConstants.RECIPE_ITEM.Thali, courtyard, new Vector3(0, 1.7f, 9), new Vector3(0.6f, 0.6f, 0.6f));
                 saltSlot = Slot("Salt", GlobalConstants.RECIPE_ITEM.SaltBowl, courtyard, new Vector3(2, 1.7f, 5.5f), new Vector3(0.6f, 0.6f, 3));
+                // Not every child of the courtyard items is an item's slot.
+                Scene.Object("Courtyard Lamp", courtyard);
                 foreach (string name in new[] { "Thali", "Salt" })
                 {
                     Scene.Object(name, hands).SetActive(false);

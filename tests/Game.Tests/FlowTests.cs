@@ -13,7 +13,7 @@ namespace Game.Tests
         {
             scares.AddRange(Enumerable.Range(0, 10).Select(i => Scene.Object("Scare " + i)));
             var items = Scene.Make<ItemManager>("Item Manager").Wire();
-            for (int i = 0; i < 6; i++) Scene.Object("Ingredient " + i, items.IngredientsParent);
+            for (int i = 0; i < 6; i++) Scene.Object("Ingredient " + i, items.IngredientsParent).tag = "CourtyardItem";
             var pause = Scene.Make<PauseMenuAndRecipeManager>("Pause Menu").Wire();
             var panel = Scene.Make<ObjectivePanel>("Objective Panel").With(("pauseMenu", pause)).Wire();
             panel.gameObject.AddComponent<Animator>();
