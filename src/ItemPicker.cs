@@ -60,11 +60,14 @@ public class ItemPicker : Lookable
         outline = this.gameObject.GetComponent<Outline>();
         outline.enabled = false;
 
-        // Every direct child is added, even one without a MeshRenderer, which leaves a null entry
-        // in the list.
+        // Every direct child with a MeshRenderer is added.
         for (int i = 0; i < gameObject.transform.childCount; i++)
         {
-            meshRenderersList.Add(gameObject.transform.GetChild(i).GetComponent<MeshRenderer>());
+            MeshRenderer childRenderer = gameObject.transform.GetChild(i).GetComponent<MeshRenderer>();
+            if (childRenderer != null)
+            {
+                meshRenderersList.Add(childRenderer);
+            }
         }
 
         if (!itemRef.IsEquipped())
@@ -320,8 +323,8 @@ public class ItemPicker : Lookable
     }
 
     /// <summary>
-    /// With no children the root renderer is hidden; Thali additionally hides its root because it
-    /// renders both.
+    /// With no child renderers the root renderer is hidden; Thali additionally hides its root
+    /// because it renders both.
     /// </summary>
     void meshRendererDisabler()
     {

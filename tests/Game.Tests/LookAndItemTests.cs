@@ -49,6 +49,7 @@ namespace Game.Tests
             House house = Load(h =>
             {
                 thali = Item("Thali", GlobalConstants.RECIPE_ITEM.Thali, new Vector3(0, 1.45f, 1.2f));
+                Scene.Object("Thali Glint", thali.transform);
                 salt = Item("Salt", GlobalConstants.RECIPE_ITEM.SaltBowl, new Vector3(1.2f, 1.45f, 0));
                 Scene.Box("Wall", new Vector3(-3, 1.5f, 0), new Vector3(0.2f, 3, 6));
             });
@@ -63,6 +64,7 @@ namespace Game.Tests
             InteractionTests.Interact();
             Assert.Equal(GlobalConstants.RECIPE_ITEM.Thali, house.Game.CurrentlyHoldingItem);
             Assert.Equal(house.Player.ItemContainer, thali.transform.parent);
+            Assert.False(thali.GetComponent<MeshRenderer>().enabled);
             Assert.True(hand.activeSelf);
             Assert.True(house.UI.IsPanelOn);
             Assert.Equal(0f, Time.timeScale);
