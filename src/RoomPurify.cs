@@ -45,9 +45,10 @@ public class RoomPurify : MonoBehaviour
 
     private void OnTriggerExit(Collider other)
     {
-        // Any collider leaving turns the timer off.
-        IsInPurify = false;
-        ui.RoomPurifyTimerEnable.SetActive(false);
-
+        if (other.tag.Equals("Player"))
+        {
+            IsInPurify = false;
+            ui.RoomPurifyTimerEnable.SetActive(false);
+        }
     }
 }

@@ -78,6 +78,14 @@ namespace Game.Tests
             Kit.Stand(h, 10, 10, new Vector3(10, 0, 20));
             Assert.True(h.UI.RoomPurifyTimerEnable.activeSelf);
             Assert.StartsWith("Purification in 2.", h.UI.RoomPurifyTimer.text);
+            // A pot thrown through the room leaves the player's countdown running.
+            BoxCollider pot = Scene.Box("Thrown Pot", new Vector3(11, 1, 10), new Vector3(0.3f, 0.3f, 0.3f));
+            pot.gameObject.AddComponent<Rigidbody>().isKinematic = true;
+            EngineHost.Step();
+            pot.transform.position = new Vector3(20, 1, 10);
+            EngineHost.Run(0.5f);
+            Assert.True(h.UI.RoomPurifyTimerEnable.activeSelf);
+            Assert.StartsWith("Purification in 2.", h.UI.RoomPurifyTimer.text);
             Kit.Stand(h, 0, 0, new Vector3(0, 0, 10));
             Assert.False(h.UI.RoomPurifyTimerEnable.activeSelf);
             EngineHost.Run(5f);
