@@ -76,19 +76,16 @@ public class SmudgeStick : Lookable
     }
     private void OnTriggerEnter(Collider other)
     {
-        // Any non-player collider entering the trigger clears the flag.
         if (other.tag.Equals("Player"))
         {
             isTrigger = true;
         }
-        else
-        {
-            isTrigger = false;
-        }
     }
     private void OnTriggerExit(Collider other)
     {
-        // Any collider leaving clears the flag, not only the player.
-        isTrigger = false;
+        if (other.tag.Equals("Player"))
+        {
+            isTrigger = false;
+        }
     }
 }
