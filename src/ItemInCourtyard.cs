@@ -91,7 +91,11 @@ public class ItemInCourtyard : MonoBehaviour
                 pressE.SetActive(false);
                 circleE.SetActive(false);
                 ui.TextDeactivate();
-                soundPlaying = false;
+                if (soundPlaying)
+                {
+                    soundPlaying = false;
+                    SoundManager.Instance.SFXSource.Stop();
+                }
                 
             }
         }
@@ -266,6 +270,10 @@ public class ItemInCourtyard : MonoBehaviour
         pressE.SetActive(false);
         ui.TextDeactivate();
         circleE.SetActive(false);
-        soundPlaying = false;
+        if (soundPlaying)
+        {
+            soundPlaying = false;
+            SoundManager.Instance.SFXSource.Stop();
+        }
     }
 }
