@@ -47,8 +47,12 @@ public class SmudgeStickProximity : MonoBehaviour
 
     void OnDrawGizmos()
     {
+        // smudgeManager is only set in Start; before it, and in edit mode, there is no range to draw.
+        if (smudgeManager == null)
+        {
+            return;
+        }
         Gizmos.color = Color.white;
-        // smudgeManager is only set in Start, so in edit mode this reads a null reference.
         Gizmos.DrawWireSphere(transform.position, smudgeManager.MineRange);
     }
 }
