@@ -114,7 +114,8 @@ public class BrickManager : MonoBehaviour
                     {
                         tiles.SetActive(false);
                     }
-                    SetValue(0);
+                    currentVal = 0;
+                    SetValue(currentVal);
 
                 }
             }
