@@ -27,6 +27,7 @@ public class SmudgeStickManager : MonoBehaviour
     public bool SmudgeEffect = false;
     [SerializeField] private GameObject smudgeStickMine;
     [SerializeField] private bool locked = false;
+    private Coroutine stunRoutine;
 
 
     void Awake()
@@ -94,9 +95,13 @@ public class SmudgeStickManager : MonoBehaviour
     //stopping enemy from chasing because of smudge stick used
     public void stunner(GameObject mineGameObject)
     {
-        // Each triggered mine starts its own timer, so an earlier timer can clear SmudgeEffect
-        // while a later stun is still meant to run.
-        StartCoroutine(stunTimer(StunTime,mineGameObject));
+        // A later mine restarts the stun timer, so an earlier timer cannot clear SmudgeEffect
+        // while the later stun is still meant to run.
+        if (stunRoutine != null)
+        {
+            StopCoroutine(stunRoutine);
+        }
+        stunRoutine = StartCoroutine(stunTimer(StunTime,mineGameObject));
     }
 
     //stun timer incase of the smudge stick
