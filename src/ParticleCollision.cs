@@ -9,21 +9,21 @@ public class ParticleCollision : MonoBehaviour
 
 	private void Start()
 	{
-		m_ParticleSystem = ((Component)this).GetComponent<ParticleSystem>();
+		m_ParticleSystem = GetComponent<ParticleSystem>();
 	}
 
 	private void OnParticleCollision(GameObject other)
 	{
-		// The reused list is refilled on each call, and only the first num entries are current.
-		int num = ParticlePhysicsExtensions.GetCollisionEvents(m_ParticleSystem, other, m_CollisionEvents);
-		for (int i = 0; i < num; i++)
+		// The reused list is refilled on each call, and only the first eventCount entries are current.
+		int eventCount = m_ParticleSystem.GetCollisionEvents(other, m_CollisionEvents);
+		for (int i = 0; i < eventCount; i++)
 		{
 			// Only colliders carrying ExtinguishableFire are put out; others are ignored. One fire
 			// may be hit several times per call.
-			ExtinguishableFire component = m_CollisionEvents[i].colliderComponent.GetComponent<ExtinguishableFire>();
-			if (component != null)
+			ExtinguishableFire fire = m_CollisionEvents[i].colliderComponent.GetComponent<ExtinguishableFire>();
+			if (fire != null)
 			{
-				component.Extinguish();
+				fire.Extinguish();
 			}
 		}
 	}

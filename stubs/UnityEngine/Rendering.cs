@@ -296,7 +296,7 @@ namespace UnityEngine
         /// count. With no particles here, a collision is what an OnParticleCollision(other) message says:
         /// one hit on the object's collider (none when it has no collider).
         /// </summary>
-        public static int GetCollisionEvents(ParticleSystem ps, GameObject go, List<ParticleCollisionEvent> collisionEvents)
+        public static int GetCollisionEvents(this ParticleSystem ps, GameObject go, List<ParticleCollisionEvent> collisionEvents)
         {
             if (ps == null) throw new ArgumentNullException(nameof(ps));
             if (go == null) throw new ArgumentNullException(nameof(go));
