@@ -34,10 +34,9 @@ public class Optimization : MonoBehaviour
         {
             foreach(var item in batch.Cast<Transform>().ToArray())
             {
-                var items = item as Transform;
-                if(items.tag == "AvoidDisable")
+                if(item.tag == "AvoidDisable")
                 {
-                    items.parent = ignoreItemsParent;
+                    item.parent = ignoreItemsParent;
                 }
             }
         }
