@@ -8,10 +8,10 @@ public class TerrainTreeToggle : MonoBehaviour
     {
         // Only terrains loaded when this enables are changed; terrains loaded later still draw
         // trees.
-        Terrain[] array = FindObjectsOfType<Terrain>();
-        foreach (Terrain obj in array)
+        Terrain[] terrains = FindObjectsOfType<Terrain>();
+        foreach (Terrain terrain in terrains)
         {
-            obj.drawTreesAndFoliage = false;
+            terrain.drawTreesAndFoliage = false;
         }
         // Fog while trees are hidden is one fifth of the density OnDisable sets.
         RenderSettings.fogDensity = 0.0001f;
@@ -20,10 +20,10 @@ public class TerrainTreeToggle : MonoBehaviour
     /// <summary>   Executes the 'disable' action. </summary>
     private void OnDisable()
     {
-        Terrain[] array = FindObjectsOfType<Terrain>();
-        foreach (Terrain obj in array)
+        Terrain[] terrains = FindObjectsOfType<Terrain>();
+        foreach (Terrain terrain in terrains)
         {
-            obj.drawTreesAndFoliage = true;
+            terrain.drawTreesAndFoliage = true;
         }
         RenderSettings.fogDensity = 0.0005f;
     }
