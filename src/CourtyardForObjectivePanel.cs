@@ -10,7 +10,7 @@ public class CourtyardForObjectivePanel : MonoBehaviour
 
 	private void OnTriggerEnter(Collider other)
 	{
-		if (((Component)other).tag == "Player")
+		if (other.tag == "Player")
 		{
 			activeObjectivePanel.PlaceItemsObjective();
 		}
@@ -18,7 +18,7 @@ public class CourtyardForObjectivePanel : MonoBehaviour
 
 	private void OnTriggerExit(Collider other)
 	{
-		if (((Component)other).tag == "Player")
+		if (other.tag == "Player")
 		{
 			activeObjectivePanel.DisablePlaceItemsObjective();
 		}

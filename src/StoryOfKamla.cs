@@ -56,17 +56,17 @@ public class StoryOfKamla : MonoBehaviour
 	{
 		LanguageManager.FontApplier(LanguageManager.GeneralData.NoteFont, subtitleText, " ");
 		panelCount = storyPanels.Count;
-		panelAnim = ((Component)panel).GetComponent<Animator>();
+		panelAnim = panel.GetComponent<Animator>();
 		audioSource = GetComponent<AudioSource>();
 		loadingPanel.SetActive(false);
 		audioSource.PlayOneShot(music);
 		if (!JsonSaveSystem.CurrentSettings.IsStoryPlayed)
 		{
-			((Component)skipArrow).gameObject.SetActive(false);
+			skipArrow.gameObject.SetActive(false);
 		}
 		else
 		{
-			((Component)skipArrow).gameObject.SetActive(true);
+			skipArrow.gameObject.SetActive(true);
 		}
 		StartCoroutine(ShowPanel());
 	}
@@ -84,7 +84,7 @@ public class StoryOfKamla : MonoBehaviour
 		{
 			isSkipped = true;
 			panelAnim.SetTrigger("IsFading");
-			((Component)skipArrow).gameObject.SetActive(false);
+			skipArrow.gameObject.SetActive(false);
 			// Halts the slideshow so it cannot also reach the end and load the scene a second
 			// time.
 			StopAllCoroutines();
@@ -98,7 +98,7 @@ public class StoryOfKamla : MonoBehaviour
 		{
 			isSkipped = true;
 			panelAnim.SetTrigger("IsFading");
-			((Component)skipArrow).gameObject.SetActive(false);
+			skipArrow.gameObject.SetActive(false);
 			StopAllCoroutines();
 			Invoke("loadForSkipping", 1f);
 		}
@@ -107,7 +107,7 @@ public class StoryOfKamla : MonoBehaviour
 	private void loadForSkipping()
 	{
 		loadingPanel.SetActive(true);
-		((Component)panel).gameObject.SetActive(false);
+		panel.gameObject.SetActive(false);
 		audioSource.Pause();
 		Invoke("LoadNextScene", 0.1f);
 	}
@@ -130,7 +130,7 @@ public class StoryOfKamla : MonoBehaviour
 			JsonSaveSystem.CurrentSettings.IsStoryPlayed = true;
 			JsonSaveSystem.SaveToJson();
 			loadingPanel.SetActive(true);
-			((Component)panel).gameObject.SetActive(false);
+			panel.gameObject.SetActive(false);
 			yield return new WaitForSeconds(0.1f);
 			LoadNextScene();
 		}

@@ -10,7 +10,7 @@ public class UIMouseControllerSwitch : MonoBehaviour
 	{
 		mouseStartPos = Input.mousePosition;
 		Cursor.visible = false;
-		((MonoBehaviour)this).InvokeRepeating("mouseMovementCheck", 0.2f, 0.2f);
+		InvokeRepeating("mouseMovementCheck", 0.2f, 0.2f);
 	}
 
 	private void mouseMovementCheck()
@@ -19,7 +19,7 @@ public class UIMouseControllerSwitch : MonoBehaviour
 		{
 			mouseMoved = true;
 			Cursor.visible = true;
-			((MonoBehaviour)this).CancelInvoke();
+			CancelInvoke();
 		}
 	}
 }
