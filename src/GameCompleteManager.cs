@@ -100,10 +100,10 @@ public class GameCompleteManager : MonoBehaviour
 
 	private void fontChanger()
 	{
-		Text[] array = Object.FindObjectsOfType<Text>(true);
-		foreach (Text text in array)
+		Text[] texts = Object.FindObjectsOfType<Text>(true);
+		foreach (Text text in texts)
 		{
-			if (((Component)text).tag == "UiText")
+			if (text.tag == "UiText")
 			{
 				LanguageManager.FontApplier(LanguageManager.GeneralData.font, text, text.text);
 			}
@@ -114,11 +114,11 @@ public class GameCompleteManager : MonoBehaviour
 	{
 		// Shows the saved time for the active mode. Example: 3725 seconds displays as 01H : 02M :
 		// 05S.
-		float num = ((!JsonSaveSystem.CurrentSettings.IsNightmareModeActive) ? JsonSaveSystem.CurrentSettings.NormalModeTimer : JsonSaveSystem.CurrentSettings.NightmareModeTimer);
-		int num2 = Mathf.FloorToInt(num / 3600f);
-		int num3 = Mathf.FloorToInt((num % 3600f) / 60f);
-		int num4 = Mathf.FloorToInt(num % 60f);
-		timerText.text = $"Best Completion Time: {num2:00}H : {num3:00}M : {num4:00}S";
+		float bestTime = ((!JsonSaveSystem.CurrentSettings.IsNightmareModeActive) ? JsonSaveSystem.CurrentSettings.NormalModeTimer : JsonSaveSystem.CurrentSettings.NightmareModeTimer);
+		int hours = Mathf.FloorToInt(bestTime / 3600f);
+		int minutes = Mathf.FloorToInt((bestTime % 3600f) / 60f);
+		int seconds = Mathf.FloorToInt(bestTime % 60f);
+		timerText.text = $"Best Completion Time: {hours:00}H : {minutes:00}M : {seconds:00}S";
 	}
 
 	private void nightmareModeVerify()
