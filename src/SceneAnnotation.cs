@@ -28,12 +28,12 @@ public class SceneAnnotation : MonoBehaviour, IComparable<SceneAnnotation>
     {
         // Orders by id first; headline only breaks ties, compared ordinally so culture never
         // changes the order. Passing null here throws.
-        int num = id.CompareTo(other.id);
-        if (num == 0)
+        int order = id.CompareTo(other.id);
+        if (order == 0)
         {
             // E.g. two annotations with id 2 and headlines "B" and "A" sort "A" first.
-            num = string.Compare(headline, other.headline, StringComparison.Ordinal);
+            order = string.Compare(headline, other.headline, StringComparison.Ordinal);
         }
-        return num;
+        return order;
     }
 }
