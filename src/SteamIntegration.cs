@@ -43,10 +43,10 @@ public class SteamIntegration : MonoBehaviour
     {
         try
         {
-            var ach= new Steamworks.Data.Achievement(AchievementID);
+            var achievement= new Steamworks.Data.Achievement(AchievementID);
             // Passing true stores the unlock with Steam immediately. Failures are logged rather
             // than thrown.
-            ach.Trigger(true);
+            achievement.Trigger(true);
             Debug.Log("Achievement Unlocked: " + AchievementID);
         }
         catch
@@ -72,8 +72,8 @@ public class SteamIntegration : MonoBehaviour
         {
             foreach(var id in AchievementIDs)
             {
-                Steamworks.Data.Achievement a= new Steamworks.Data.Achievement(id);
-                a.Clear();
+                Steamworks.Data.Achievement achievement= new Steamworks.Data.Achievement(id);
+                achievement.Clear();
                 
             }
             Debug.Log("All Achievements Reset");
