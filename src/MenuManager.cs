@@ -73,7 +73,7 @@ public class MenuManager : MonoBehaviour
     {
         // 1e+15 marks a mode never finished; such a sentinel is kept exact by float storage, so
         // the equality test holds.
-        if (JsonSaveSystem.CurrentSettings.NormalModeTimer == 1e+15f)
+        if (JsonSaveSystem.CurrentSettings.NormalModeTimer == GlobalConstants.TIMER_DEFAULTVAL)
         {
             normalModeTimer.text = "--H : --M : --S";
 
@@ -84,7 +84,7 @@ public class MenuManager : MonoBehaviour
 
         }
 
-        if (JsonSaveSystem.CurrentSettings.NightmareModeTimer == 1e+15f)
+        if (JsonSaveSystem.CurrentSettings.NightmareModeTimer == GlobalConstants.TIMER_DEFAULTVAL)
         {
             nightmareModeTimer.text = "--H : --M : --S";
 
