@@ -341,12 +341,12 @@ public class UIManager : MonoBehaviour
 
     #region DevMenu
     /// <summary>
-    /// The val numbering 1–13 must match setValues and the dev menu buttons. Any other value leaves
+    /// The index numbering 1–13 must match setValues and the dev menu buttons. Any other value leaves
     /// the field unchanged.
     /// </summary>
-    public void getValues(TMP_InputField tmptext, int val)
+    public void getValues(TMP_InputField tmptext, int index)
     {
-        switch (val)
+        switch (index)
         {
             case 1:
                 tmptext.text = Player.speed.ToString();
@@ -395,13 +395,13 @@ public class UIManager : MonoBehaviour
     /// ToString in getValues both use the current culture, so values such as "2,5" round-trip only
     /// within the same locale.
     /// </summary>
-    public void setValues(TMP_InputField tmptext, int val)
+    public void setValues(TMP_InputField tmptext, int index)
     {
         float usableInput;
 
         if (float.TryParse(tmptext.text, out usableInput))
         {
-            switch (val)
+            switch (index)
             {
                 case 1:
                     Player.speed = usableInput;
