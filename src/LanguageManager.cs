@@ -135,7 +135,7 @@ public class LanguageManager : MonoBehaviour
         selectedLanguageFlagIcon.sprite = GeneralData.CountryFlag;
     }
 
-    public static void FontApplier(Font font, Text textField, string val)
+    public static void FontApplier(Font font, Text textField, string newText)
     {
         int originalFontSize = textField.fontSize;
         textField.font = font;
@@ -143,9 +143,9 @@ public class LanguageManager : MonoBehaviour
         // Arabic text is reshaped with ArabicFixer so the letters connect and display right to
         // left in a UI Text.
         if (GeneralData.LanguageName == "Arabic")
-            textField.text = ArabicFixer.Fix(val);
+            textField.text = ArabicFixer.Fix(newText);
         else
-            textField.text = val;
+            textField.text = newText;
            
         textField.fontSize = (int)(originalFontSize * (GeneralData.FontSizeMultiplier));
     }
