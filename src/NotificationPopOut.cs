@@ -17,9 +17,9 @@ public class NotificationPopOut : MonoBehaviour
     /// time is in scaled seconds. Each call queues its own fade, and an earlier pending fade still
     /// fires on its own schedule.
     /// </summary>
-    public void NotificationPop(string str, float time)
+    public void NotificationPop(string message, float time)
     {
-        notificationText.text = str;
+        notificationText.text = message;
         anim.SetBool("IsFading", false);
         anim.SetBool("IsRevealing", true);
 
