@@ -10,11 +10,7 @@ public class InputDetect : MonoBehaviour
     /// </summary>
     bool checkKeyboard()
     {
-        bool value = mouseref.MouseInput;
-        bool output = (Input.GetKeyDown(KeyCode.W) || Input.GetKeyDown(KeyCode.S) || Input.GetKeyDown(KeyCode.A) || Input.GetKeyDown(KeyCode.D));
-
-        value = value || output;
-        return value;
+        return mouseref.MouseInput || Input.GetKeyDown(KeyCode.W) || Input.GetKeyDown(KeyCode.S) || Input.GetKeyDown(KeyCode.A) || Input.GetKeyDown(KeyCode.D);
     }
 
     bool checkJoystick()
