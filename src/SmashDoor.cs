@@ -36,7 +36,7 @@ public class SmashDoor : MonoBehaviour
 
     private void chanceOfOccuring()
     {
-        int num = 0;
+        int chance = 0;
 
         PlayerPrefs.GetInt(gameObject.name);
 
@@ -44,15 +44,15 @@ public class SmashDoor : MonoBehaviour
         // that it stays only one time in five.
         if (PlayerPrefs.GetInt(gameObject.name) == 0)
         {
-            num = 100;
+            chance = 100;
         }
         else if (PlayerPrefs.GetInt(gameObject.name) == 1)
         {
-            num = 20;
+            chance = 20;
         }
 
         // A failed roll swaps in the unlockable doors at once, so the burst never happens.
-        if (Random.Range(0, 100) > num)
+        if (Random.Range(0, 100) > chance)
         {
             unlockableDoors.SetActive(true);
             anim.gameObject.SetActive(false);
