@@ -61,10 +61,10 @@ public class GlassShelf : Lookable
         {
             // Cosine of the angle between the player's forward and the direction to turret; 0.71
             // is about 45 degrees either side.
-            float value = Vector3.Dot(player.transform.forward, Vector3.Normalize(turret.transform.position - player.transform.position));
+            float dotProd = Vector3.Dot(player.transform.forward, Vector3.Normalize(turret.transform.position - player.transform.position));
             // A value of exactly 0.71 matches neither branch, so the previous state is kept for
             // that frame.
-            if (value > 0.71)
+            if (dotProd > 0.71)
             {
                 isRayLooking = true;
                 outline.enabled = true;
@@ -75,7 +75,7 @@ public class GlassShelf : Lookable
                     ui.InteractCrosshair();
                 }
             }
-            else if (value < 0.71)
+            else if (dotProd < 0.71)
             {
                 isRayLooking = false;
                 outline.enabled = false;
