@@ -211,9 +211,9 @@ public class Suitcase : Lookable
                 outline.enabled = true;
                 pauseMenu.MenuLocked = false;
 
-                foreach (GameObject algo in wheels)
+                foreach (GameObject wheel in wheels)
                 {
-                    algo.GetComponent<RotateWheel>().Highlight(false);
+                    wheel.GetComponent<RotateWheel>().Highlight(false);
                 }
             }
             else if (isRayLooking && PlayerInputManager.Instance.InteractTriggered && IsInSuitcaseMode && unlocked)
