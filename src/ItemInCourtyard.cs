@@ -141,8 +141,8 @@ public class ItemInCourtyard : MonoBehaviour
             isCompleted = true;
             // itemCollider still holds the carried item here; it is destroyed at the end of this
             // block.
-            int j = itemMan.ItemFind(itemCollider.name);
-            itemMan.Ingredients[j].gameObject.SetActive(true);
+            int index = itemMan.ItemFind(itemCollider.name);
+            itemMan.Ingredients[index].gameObject.SetActive(true);
             itemMan.countItems--;
             // No go-to call when the enemy is active and exactly 4 items remain after this one.
             if (!(GameManager.Instance.EnemyGameObject.activeInHierarchy) || (itemMan.countItems != 4))

@@ -280,12 +280,12 @@ public class ItemManager : MonoBehaviour
     public int ItemFind(string nameOfItem)
     {
         ResetList();
-        int num = 0;
+        int index = 0;
         for (int i = 0; i < Ingredients.Count; i++)
         {
             if (Ingredients[i].name == nameOfItem)
             {
-                num = i;
+                index = i;
             }
         }
 
@@ -298,7 +298,7 @@ public class ItemManager : MonoBehaviour
         itemCanvasNote(nameOfItem);
 
 
-        return num;
+        return index;
     }
 
 
@@ -308,17 +308,17 @@ public class ItemManager : MonoBehaviour
     /// </summary>
     public int ItemFindFromExistingList(string nameOfItem)
     {
-        int num = 0;
+        int index = 0;
         for (int i = 0; i < Ingredients.Count; i++)
         {
 
             if (Ingredients[i].name == nameOfItem)
             {
-                num = i;
+                index = i;
             }
         }
 
-        return num;
+        return index;
     }
 
     public void CourtyardGoToCall()

@@ -15,9 +15,9 @@ public class ObstacleSpawner : MonoBehaviour
         if (obstaclePrefabs.Count > 0)
         {
             // The int overload excludes the upper bound, so every index can be chosen.
-            int number = Random.Range(0, obstaclePrefabs.Count);
-            Instantiate(obstaclePrefabs[number]);
-            obstaclePrefabs.Remove(obstaclePrefabs[number]);
+            int index = Random.Range(0, obstaclePrefabs.Count);
+            Instantiate(obstaclePrefabs[index]);
+            obstaclePrefabs.Remove(obstaclePrefabs[index]);
         }
     }
 
