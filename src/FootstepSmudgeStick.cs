@@ -42,7 +42,7 @@ public class FootstepSmudgeStick : MonoBehaviour
     /// <summary>
     /// Starts far so nothing counts as near before the target is known.
     /// </summary>
-    private float distanceToSprite = 30f;
+    private float distanceToTarget = 30f;
 
     [Header("Collision Area")]
     private bool isInCollisionArea = false;                                         // is near
@@ -118,7 +118,7 @@ public class FootstepSmudgeStick : MonoBehaviour
 
     private void collisionArea()
     {
-        if (distanceToSprite < nearDistance)
+        if (distanceToTarget < nearDistance)
         {
             isInCollisionArea = true;
         } 
@@ -130,7 +130,7 @@ public class FootstepSmudgeStick : MonoBehaviour
 
     private void nearCheck()
     {
-        if (distanceToSprite < closestDistance)
+        if (distanceToTarget < closestDistance)
         {
             isNear = true;
         } 
@@ -145,7 +145,7 @@ public class FootstepSmudgeStick : MonoBehaviour
         // Until StartCall sets the target the distance stays at its start value.
         if (targetPoint != null)
         {
-            distanceToSprite = Vector3.Distance(gameObject.transform.position, targetPoint.position);
+            distanceToTarget = Vector3.Distance(gameObject.transform.position, targetPoint.position);
         }       
     }
 
@@ -154,10 +154,10 @@ public class FootstepSmudgeStick : MonoBehaviour
        
         // Ratio against the starting distance; at 3 of 30 units it is 0.1 and the bar fills to
         // 0.9.
-        currentDistancePercentage = distanceToSprite / totalDistance;
+        currentDistancePercentage = distanceToTarget / totalDistance;
         percentSlider.fillAmount = 1 - currentDistancePercentage;
 
-        if(distanceToSprite < closestDistance)
+        if(distanceToTarget < closestDistance)
         {
             color = interactColor;
         }

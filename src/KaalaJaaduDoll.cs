@@ -28,7 +28,7 @@ public class KaalaJaaduDoll : Lookable
     
     private void Update()
     {
-        distanceFromNote();
+        distanceFromDoll();
         crosshairChange();
         collectDoll();
     }
@@ -69,10 +69,10 @@ public class KaalaJaaduDoll : Lookable
         }
     }
 
-    private void distanceFromNote()
+    private void distanceFromDoll()
     {
-        Vector3 playerToNote = player.transform.position - transform.position;
+        Vector3 playerToDoll = player.transform.position - transform.position;
 
-        isNear = playerToNote.magnitude <= 1.8f;
+        isNear = playerToDoll.magnitude <= 1.8f;
     }
 }

@@ -31,7 +31,7 @@ public class SmudgeStick : Lookable
     {
         Vector3 distance = player.transform.position - this.transform.position;
 
-        distanceCheck();
+        facingCheck();
         eToEnable();
 
         // All four conditions must hold on the same frame. Pickup adds one to the manager's count
@@ -62,7 +62,7 @@ public class SmudgeStick : Lookable
         }
     }
 
-    void distanceCheck()
+    void facingCheck()
     {
         // A dot product above 0.3 counts as looking, which is roughly within 72° of forward.
         if(Vector3.Dot(player.transform.forward,Vector3.Normalize( transform.position - player.transform.position)) > 0.3)

@@ -15,7 +15,7 @@ public class SmudgeStickProximity : MonoBehaviour
     /// Set after the first trigger so a mine can only stun once, even in the frame before it is
     /// destroyed.
     /// </summary>
-    bool isMine;
+    bool isTriggered;
 
     void Start()
     {
@@ -25,7 +25,7 @@ public class SmudgeStickProximity : MonoBehaviour
 
     void Update()
     {
-        if (isMine)
+        if (isTriggered)
         {
             return;
         }
@@ -39,7 +39,7 @@ public class SmudgeStickProximity : MonoBehaviour
         if (enemyDistance < smudgeManager.MineRange && floorDistance < 0.75f) //stepped on the mine
         {
             smudgeManager.SmudgeEffect = true;
-            isMine = true;
+            isTriggered = true;
             smudgeManager.stunner(gameObject);
 
         }
