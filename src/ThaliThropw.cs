@@ -19,8 +19,8 @@ public class ThaliThropw : MonoBehaviour
     private void Awake()
     {
         rb = GetComponent<Rigidbody>();
-        startPos = base.transform.position;
-        startRot = base.transform.rotation;
+        startPos = transform.position;
+        startRot = transform.rotation;
         // Held kinematic so it stays at its start pose until Space releases it.
         rb.isKinematic = true;
     }
@@ -47,8 +47,8 @@ public class ThaliThropw : MonoBehaviour
             // pose.
             rb.isKinematic = true;
             rb.velocity = Vector3.zero;
-            base.transform.position = startPos;
-            base.transform.rotation = startRot;
+            transform.position = startPos;
+            transform.rotation = startRot;
         }
     }
 }
