@@ -52,9 +52,9 @@ public class SmudgeStickManager : MonoBehaviour
         ui.SmudgeCount.text = CountSticks.ToString();
     }
 
-    public void EToPick(bool x)
+    public void EToPick(bool show)
     {
-        if (x)
+        if (show)
         {
             ui.SmudgePickUp.SetActive(true);
         }
