@@ -110,9 +110,9 @@ public class BrickManager : MonoBehaviour
                     // After the reveal, all bricks are hidden and the material is reset to 0 for
                     // its next use.
                     IsFaded = true;
-                    foreach (GameObject tiles in brickGroup)
+                    foreach (GameObject brick in brickGroup)
                     {
-                        tiles.SetActive(false);
+                        brick.SetActive(false);
                     }
                     currentVal = 0;
                     SetValue(currentVal);
