@@ -26,10 +26,10 @@ public class HangingBellManager : MonoBehaviour
 
 	private void instantiateBells()
 	{
-		int SceneIndex = JsonSaveSystem.CurrentSettings.DifficultyIndex;
+		int difficultyIndex = JsonSaveSystem.CurrentSettings.DifficultyIndex;
 		// Difficulty 0, 1 and 2 give 1, 3 and 6 bells; any other index leaves the count at 0.
 		// Nightmare mode overrides this with 8.
-		switch (SceneIndex)
+		switch (difficultyIndex)
 		{
 			case 0:
 				numberOfBells = 1;
