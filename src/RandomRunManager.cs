@@ -60,9 +60,9 @@ public class RandomRunManager : MonoBehaviour
 
     private void chanceCalculator(float percentage)
     {
-        // num is 0 to 99, so a percentage of 40 passes for 40 of the 100 values.
-        int num = UnityEngine.Random.Range(0, 100);
-        if (num < percentage) isProbablity = true;
+        // roll is 0 to 99, so a percentage of 40 passes for 40 of the 100 values.
+        int roll = UnityEngine.Random.Range(0, 100);
+        if (roll < percentage) isProbablity = true;
     }
 
     private void addPointsToList()
