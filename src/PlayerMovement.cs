@@ -87,9 +87,9 @@ public class PlayerMovement : MonoBehaviour
     public bool IsGettingOut;
     public string HiddenInObjectName = "";
     public Animator HiddenInObjectAnimator;
-    private float yVal;
+    private float hideYaw;
     public bool teleportingBack;
-    private bool valRec;
+    private bool isHideYawRecorded;
     public bool IsInHidingRoomPlayer;
     public int HideCountWhileChase;
 
@@ -471,7 +471,8 @@ public class PlayerMovement : MonoBehaviour
 
     /// <summary>
     /// Moves one lerp step per call; Update restarts it every frame while hiding, which forms the
-    /// smooth glide. yVal is captured once per hide, guarded by valRec, after half a second.
+    /// smooth glide. hideYaw is captured once per hide, guarded by isHideYawRecorded, after half
+    /// a second.
     /// </summary>
     IEnumerator lerpTeleporter(Transform endPos, Transform backPt)
     {
@@ -488,10 +489,10 @@ public class PlayerMovement : MonoBehaviour
 
         yield return new WaitForSeconds(0.5f);
 
-        if (!valRec)
+        if (!isHideYawRecorded)
         {
-            yVal = transform.rotation.eulerAngles.y;
-            valRec = true;
+            hideYaw = transform.rotation.eulerAngles.y;
+            isHideYawRecorded = true;
         }
 
     }
@@ -526,7 +527,7 @@ public class PlayerMovement : MonoBehaviour
         TpScriptRef.IsNear = true;
         IsGettingOut = false;
         IsHiding = false;
-        valRec = false;
+        isHideYawRecorded = false;
         teleportingBack = false;
     }
 
