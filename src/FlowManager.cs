@@ -509,10 +509,10 @@ public class FlowManager : MonoBehaviour
     /// </summary>
     void kamlaJumpscareRemover()
     {
-        foreach (GameObject gameObject in kamlaJumpscaresList)
+        foreach (GameObject jumpscare in kamlaJumpscaresList)
         {
-            gameObject.SetActive(false);
-            jumpscaresList.Remove(gameObject);
+            jumpscare.SetActive(false);
+            jumpscaresList.Remove(jumpscare);
         }
     }
 
@@ -587,11 +587,11 @@ public class FlowManager : MonoBehaviour
 
     void jumpscareDisabler()
     {
-        foreach (GameObject gameObject in jumpscaresList)
+        foreach (GameObject jumpscare in jumpscaresList)
         {
-            if (gameObject != null)
+            if (jumpscare != null)
             {
-                gameObject.SetActive(false);
+                jumpscare.SetActive(false);
             }
         }
     }
