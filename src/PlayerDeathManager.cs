@@ -282,7 +282,7 @@ public class PlayerDeathManager : MonoBehaviour
     {
         // Strictly greater than 20, so the achievement unlocks on the 21st catch and is saved and
         // sent again on each catch after.
-        if (JsonSaveSystem.CurrentSettings.KamlaCatchCount > 20)
+        if (JsonSaveSystem.CurrentSettings.KamlaCatchCount > GlobalConstants.UNRELENTINGCATCHCOUNT)
         {
             JsonSaveSystem.CurrentSettings.Unrelenting = true;
             JsonSaveSystem.SaveToJson();

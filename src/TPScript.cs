@@ -130,7 +130,7 @@ public class TPScript : Lookable
         // unlocks the achievement, so later hides do not unlock it again.
         if (enemy.IsChasing && !enemy.IsInHidingRoomEnemy)
             player.HideCountWhileChase++;
-        if (player.HideCountWhileChase == 10)
+        if (player.HideCountWhileChase == GlobalConstants.UNCATCHABLECOUNT)
         {
             JsonSaveSystem.CurrentSettings.Uncatchable = true;
             JsonSaveSystem.SaveToJson();
