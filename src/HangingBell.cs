@@ -91,7 +91,6 @@ public class HangingBell : MonoBehaviour
 			outlineEnable();
 			// The outline shows for one second as feedback and is then switched off again.
 			Invoke("outlineDisable", 1f);
-			float distance = Vector3.Distance(gameObject.transform.position, enemy.transform.position);
 			// The enemy is only called if its object is active, so a bell rung while it is hidden
 			// only plays sound and animation.
 			if (GameManager.Instance.EnemyGameObject.activeInHierarchy == true)

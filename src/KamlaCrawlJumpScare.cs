@@ -31,7 +31,6 @@ public class KamlaCrawlJumpScare : MonoBehaviour
         player = GameManager.Instance.Player;
         kamla.transform.position = pointA.position;
         Vector3 forward = (pointB.position - kamla.transform.position).normalized;
-        int used = PlayerPrefs.GetInt(this.gameObject.name);
         // Never seen (stored 0) means it always fires; once seen (1) it fires 20 percent of the
         // time.
         if (PlayerPrefs.GetInt(this.gameObject.name) == 0)

@@ -38,7 +38,6 @@ public class PeekingKamla : MonoBehaviour
         anim = peekingKamla.GetComponent<Animator>();
         playerref = GameManager.Instance.Player;
         peekingKamla.SetActive(false);
-        int used = PlayerPrefs.GetInt(this.gameObject.name);
         if (PlayerPrefs.GetInt(this.gameObject.name) == 0)
         {
             ChancePercentage = 100;

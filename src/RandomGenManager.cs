@@ -113,8 +113,7 @@ public class RandomGenManager : MonoBehaviour
             }
             else if (JsonSaveSystem.CurrentSettings.DifficultyIndex == 0)
             {
-                int number = 0;
-                items[i].transform.position = spawnPoints[number].transform.position;
+                items[i].transform.position = spawnPoints[0].transform.position;
             }
             else
             {
