@@ -41,8 +41,8 @@ public class RandomGenManager : MonoBehaviour
 
     public void AddItems()
     {
-        int number = itemSpawnParent.childCount;
-        for (int i = 0; i < number; i++)
+        int itemCount = itemSpawnParent.childCount;
+        for (int i = 0; i < itemCount; i++)
         {
             items.Add(itemSpawnParent.GetChild(i).gameObject);
         }
