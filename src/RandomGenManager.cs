@@ -41,8 +41,8 @@ public class RandomGenManager : MonoBehaviour
 
     public void AddItems()
     {
-        int number = itemSpawnParent.childCount;
-        for (int i = 0; i < number; i++)
+        int itemCount = itemSpawnParent.childCount;
+        for (int i = 0; i < itemCount; i++)
         {
             items.Add(itemSpawnParent.GetChild(i).gameObject);
         }
@@ -113,8 +113,7 @@ public class RandomGenManager : MonoBehaviour
             }
             else if (JsonSaveSystem.CurrentSettings.DifficultyIndex == 0)
             {
-                int number = 0;
-                items[i].transform.position = spawnPoints[number].transform.position;
+                items[i].transform.position = spawnPoints[0].transform.position;
             }
             else
             {
